@@ -15,11 +15,6 @@ namespace Opuntia
 {
     public partial class frmMain : System.Windows.Forms.Form
     {
-        static string msApplTitle = "";
-        public static string msApplRegistredTo = "";
-        public static bool mbApplClosed = false;
-        private static string msLastPath;
-        private static bool mbLastPathWasOpenedOverFolderDialog;
 
         private void edtF2_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
         {

@@ -805,17 +805,17 @@ namespace Opuntia
                 {
                     // The current name changes only on a real load. A reset shows the last path in
                     // the title instead.
-                    this.sCurrentFileName = sFN;
-                    this.Text = this.msApplTitle + " : " + this.sCurrentFileName;
+                    sCurrentFileName = sFN;
+                    this.Text = msApplTitle + " : " + sCurrentFileName;
                 }
                 else
                 {
-                    this.Text = this.msApplTitle + " : " + this.msLastPath;
+                    this.Text = msApplTitle + " : " + msLastPath;
                 }
 
                 // The rotated-file name is cleared, because any earlier rotation no longer matches
                 // the image now shown.
-                this.sCurrentFileNameROTATED = "";
+                sCurrentFileNameROTATED = "";
             }
             catch (System.Exception Ex)
             {

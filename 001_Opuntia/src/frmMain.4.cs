@@ -237,11 +237,11 @@ namespace Opuntia
 
                 if (sCurrentFileNameROTATED.Length > 0)
                 {
-                    this.lstvFiles_SelectedIndexChanged_LoadFile(this.sCurrentFileNameROTATED);
+                    this.lstvFiles_SelectedIndexChanged_LoadFile(sCurrentFileNameROTATED);
                 }
                 else if (sCurrentFileName.Length > 0)
                 {
-                    this.lstvFiles_SelectedIndexChanged_LoadFile(this.sCurrentFileName);
+                    this.lstvFiles_SelectedIndexChanged_LoadFile(sCurrentFileName);
                 }
                 return;
             }
@@ -608,17 +608,17 @@ namespace Opuntia
                     saveFileDialog1.RestoreDirectory = true;
                     iMyStadium = 5;
 
-                    if (this.sCurrentFileName.Length > 2)
+                    if (sCurrentFileName.Length > 2)
                     {
                         if (saveFileDialog1.FileName.Length < 1)
                         {
-                            saveFileDialog1.FileName = Path.GetFileName(this.sCurrentFileName);
+                            saveFileDialog1.FileName = Path.GetFileName(sCurrentFileName);
                         }
                         else
                         {
                             iMyStadium = -5;
                             string sTestFileNameOnlyBefore = Path.GetFileNameWithoutExtension(saveFileDialog1.FileName);
-                            string sTestFileNameOnlyNew = Path.GetFileNameWithoutExtension(this.sCurrentFileName);
+                            string sTestFileNameOnlyNew = Path.GetFileNameWithoutExtension(sCurrentFileName);
                             // When the last dialog name and the current file name share a prefix,
                             // the longer one is kept, so a name like "photo-edit" made from
                             // "photo" is offered again. Otherwise the dialog switches to the
@@ -636,7 +636,7 @@ namespace Opuntia
                             else
                             {
                                 //00211018 this way we always save as current picture, older version was wrong with dlg default name when viewing multiple pics
-                                saveFileDialog1.FileName = Path.GetFileName(this.sCurrentFileName);
+                                saveFileDialog1.FileName = Path.GetFileName(sCurrentFileName);
                             }
                         }
                     }
@@ -698,13 +698,13 @@ namespace Opuntia
 
                     // The temporary name is based on the current file's name, so the other tools
                     // receive a recognisable name.
-                    sUserTemp = sUserTemp + Path.GetFileNameWithoutExtension(this.sCurrentFileName);
+                    sUserTemp = sUserTemp + Path.GetFileNameWithoutExtension(sCurrentFileName);
 
 
                     iMyStadium = 22;
 
                     string sFilenamePathedBeginn = sUserTemp;
-                    string sOtherExt = Path.GetExtension(this.sCurrentFileName);
+                    string sOtherExt = Path.GetExtension(sCurrentFileName);
 
 
                     iMyStadium = 23;

@@ -14,14 +14,6 @@ namespace Opuntia
 {
 	public partial class frmMain : Form
 	{
-		public static string msVersion = "";
-		private static string msApplTitle = "";
-		private static bool mbDebugModeEnabled;
-		public static string msApplRegistredTo;
-		public static bool mbApplClosed = false;
-		private static string msLastPathSAVE = "";
-		private static string sCurrentFileName = "";
-		private static string sCurrentFileNameROTATED = "";
 
 		private void frameItToolStripMenuItemLATER_Click(System.Object sender, System.EventArgs e)
 		{
@@ -294,7 +286,7 @@ namespace Opuntia
 				// keeps pointing at the unrotated file, while the rotated copy is tracked in
 				// sCurrentFileNameROTATED.
 				string sTmpOrigFileName = sCurrentFileName;
-				sFileName = SavePictureAs(pict1Up, false);
+				sFileName = SavePictureAs(pict1Up, false, "");
 				iStadium = 50;
 				txtInfoBottom.Text = sOrigTxt;
 				chkRuleOfThird.Checked = false;
@@ -350,7 +342,7 @@ namespace Opuntia
 				} else if (sCurrentFileName.Length > 0 && File.Exists(sCurrentFileName)) {
 					sFileName = sCurrentFileName;
 				} else {
-					sFileName = SavePictureAs(pict1Up, false);
+					sFileName = SavePictureAs(pict1Up, false, "");
 				}
 				List<string> asTEMP = new List<string>();
 				asTEMP.Add(sFileName);
@@ -695,7 +687,7 @@ namespace Opuntia
 					SendImageByEmail(sCurrentFileName);
 				}
 			} else {
-				SendImageByEmail(SavePictureAs(pict, false));
+				SendImageByEmail(SavePictureAs(pict, false, ""));
 			}
 		}
 

@@ -18,14 +18,8 @@ namespace Opuntia
         public bool mbUserPressedStopButton;
         bool mbPhotoOrientationPorttraitPlus;
         bool mbPhotoOrientationPorttraitMinus;
-        static string msApplTitle;
-        static string msLanguage;
         string msInitFolder = "";
         int miFavoritesFirstEmptyItem;
-        /// <summary>
-        /// This is static, so the JPEG quality is shared by every frmMain instance.
-        /// </summary>
-        static long mlJpgQuality;
         int miThumbSize = 64;
 
         /// <summary>
@@ -274,7 +268,6 @@ namespace Opuntia
         private ToolStripMenuItem generateCSVFileFromEXIFDataORIG;
         private Button btnThumbSize;
 
-        private static frmMain oFrmMain;
         /// <summary>
         /// This returns the most recently constructed form, or null before any frmMain has been
         /// created.

@@ -1,0 +1,23 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+
+namespace Opuntia
+{
+    static class Program
+    {
+        /// <summary>
+        /// The main entry point for the application. The command line is either one folder or
+        /// image files.
+        /// </summary>
+        [STAThread]
+        static void Main(string[] args)
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            frmMain oFrm = new frmMain();
+            oFrm.SetCommandLine(args);
+            Application.Run(oFrm);
+        }
+    }
+}
