@@ -579,7 +579,9 @@ namespace OpuntiaWebGen
                 }
                 catch (Exception ex)
                 {
-                    ShowExceptionMessage(sIndexFile, ex);
+                    // Mono 6.8 does not hand a document to xdg-open by itself.
+                    try { System.Diagnostics.Process.Start("xdg-open", "\"" + sIndexFile + "\""); }
+                    catch { ShowExceptionMessage(sIndexFile, ex); }
                 }
             }
         }
