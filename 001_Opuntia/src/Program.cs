@@ -16,7 +16,14 @@ namespace Opuntia
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             frmMain oFrm = new frmMain();
-            oFrm.SetCommandLine(args);
+            if (args.Length == 1 && Directory.Exists(args[0]))
+            {
+                oFrm.msInitFolder = args[0];
+            }
+            else if (args.Length > 0)
+            {
+                oFrm.msInitFiles = args;
+            }
             Application.Run(oFrm);
         }
     }

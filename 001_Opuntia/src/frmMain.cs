@@ -14,11 +14,11 @@ namespace Opuntia
 {
     public partial class frmMain : Form
     {
-        private string[] msInitFiles;
+        internal string[] msInitFiles;
         public bool mbUserPressedStopButton;
         bool mbPhotoOrientationPorttraitPlus;
         bool mbPhotoOrientationPorttraitMinus;
-        string msInitFolder = "";
+        internal string msInitFolder = "";
         int miFavoritesFirstEmptyItem;
         int miThumbSize = 64;
 
