@@ -628,7 +628,7 @@ iPosition = 99;
                 // shows which startup step failed. The window still opens with whatever state had
                 // been applied up to that point.
                 txtInfoBottom.Text = "ERROR STARTing Stadium=" + iPosition + " " + oException.ToString();
-                global::System.IO.File.WriteAllText("/tmp/dbg.txt", txtInfoBottom.Text); System.Windows.Forms.MessageBox.Show("Error happened, we are sorry ...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                System.Windows.Forms.MessageBox.Show("Error happened, we are sorry ...", "ERROR", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
     }
