@@ -11,6 +11,7 @@ namespace Opuntia.Tests
     /// <summary>
     /// The web generator's window as Program.Main starts it: new frmMain, SetInitFileName, shown.
     /// </summary>
+    [Collection("frmMain")]
     public class WebGenTests
     {
         private static readonly string msDir = Path.Combine(Path.GetTempPath(), "webgentests");
@@ -36,26 +37,11 @@ namespace Opuntia.Tests
             return sOpu;
         }
 
-        private static readonly List<string> masDialogs = new List<string>();
-        private static Timer mTimer;
-
         /// <summary>
-        /// Starts the window as Program.Main does; a timer closes the dialogs it opens and keeps
-        /// their titles in masDialogs.
+        /// Starts the window as Program.Main does: new frmMain, SetInitFileName, shown.
         /// </summary>
         private static WebGen Start(string sOpu)
         {
-            masDialogs.Clear();
-            if (mTimer == null)
-            {
-                mTimer = new Timer();
-                mTimer.Interval = 300;
-                mTimer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !(f is WebGen)).ToList()) { masDialogs.Add(f.Text); f.Close(); }
-                };
-                mTimer.Start();
-            }
             WebGen frm = new WebGen();
             if (sOpu != null) frm.SetInitFileName(sOpu);
             frm.Show();
@@ -71,13 +57,14 @@ namespace Opuntia.Tests
         [Fact]
         public void OpenEditorFileLoadsPicturesAndReportsUnknownLine()
         {
-            WebGen frm = Start(WriteOpu("editor.opu", "Bogus-Line 42\n"));
+            WebGen frm = null;
+            List<string> asSeen = EditorHarness.WithDialogs(() => frm = Start(WriteOpu("editor.opu", "Bogus-Line 42\n")));
             ListView lstv = Find<ListView>(frm, "lstvFiles");
             Assert.Equal(3, lstv.Items.Count);
             Assert.Equal("First caption", lstv.Items[0].SubItems[2].Text);
             Assert.Equal("90", lstv.Items[1].SubItems[1].Text);
             Assert.Equal(new[] { "Bogus-Line 42" }, WebGen.listUnsupportedOpuCommands);
-            Assert.Contains("Opuntia Web generator", masDialogs);
+            Assert.Contains("Bogus-Line 42", string.Join("", asSeen));
             frm.Close();
         }
 
@@ -152,8 +139,8 @@ namespace Opuntia.Tests
         {
             WebGen frm = Start(null);
             Find<ComboBox>(frm, "cmbGalleryType").SelectedIndex = 1;
-            Find<Button>(frm, "btnHelpExifCode").PerformClick();
-            Assert.Contains("Macro words", masDialogs);
+            List<string> asSeen = EditorHarness.WithDialogs(() => Find<Button>(frm, "btnHelpExifCode").PerformClick());
+            Assert.Contains("^GALLERYIMAGECOUTER^", string.Join("", asSeen));
             frm.Close();
         }
 
