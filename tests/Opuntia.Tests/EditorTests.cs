@@ -53,5 +53,184 @@ namespace Opuntia.Tests
             Assert.Contains(asSeen, s => s.Contains("Opuntia 2019-07-26"));
             oMain.Close();
         }
+    
+        static frmMain StartWithOnePicture(out string sFile)
+        {
+            sFile = Picture(Color.FromArgb(200, 120, 40), "photo.jpg", null, 240, 120);
+            frmMain oMain = StartEditor(sFile);
+            Application.DoEvents();
+            return oMain;
+        }
+
+        static Color Pixel(frmMain oMain, string sBox, int x = 150, int y = 60)
+        {
+            Bitmap bmp = (Bitmap)Find<PictureBox>(oMain, sBox).Image;
+            return bmp.GetPixel(x * bmp.Width / 240, y * bmp.Height / 120);
+        }
+
+        [Fact]
+        public void EachSliderAndBoxChangesItsPreview()
+        {
+            string sFile;
+            frmMain oMain = StartWithOnePicture(out sFile);
+            foreach (var aEffect in new[] { new[] { "chkBright", "scrlBright", "pict2Up" }, new[] { "chkContast", "scrlContrast", "pict3Up" }, new[] { "chkGrey", "scrlGrey", "pict1Midd" },
+                new[] { "chkRedBlue", "scrlRedBlue", "pict2Midd" }, new[] { "chkSepia", "scrlSepia", "pict1Down" }, new[] { "chkNegative", "scrlNegative", "pict2Down" } })
+            {
+                Color cBefore = Pixel(oMain, aEffect[2]);
+                Find<CheckBox>(oMain, aEffect[0]).Checked = true;
+                ScrollBar oScroll = Find<ScrollBar>(oMain, aEffect[1]);
+                oScroll.Value = 80;
+                Call(oMain, aEffect[1] + "_Scroll", oScroll, new ScrollEventArgs(ScrollEventType.EndScroll, 80));
+                Assert.True(cBefore != Pixel(oMain, aEffect[2]), aEffect[0]);
+            }
+            Color cBlur = Pixel(oMain, "pict3Midd", 0, 30);
+            Find<ScrollBar>(oMain, "scrlBlur").Value = 30;
+            Call(oMain, "scrlBlur_Scroll", null, new ScrollEventArgs(ScrollEventType.EndScroll, 30));
+            Assert.NotEqual(cBlur, Pixel(oMain, "pict3Midd", 0, 30));
+            oMain.Close();
+        }
+
+        [Fact]
+        public void PickingTheFadingColourRedrawsTheFadingPreview()
+        {
+            string sFile;
+            frmMain oMain = StartWithOnePicture(out sFile);
+            Find<ScrollBar>(oMain, "scrollFadingWidth").Value = 255;
+            WithDialogs(() => Find<Button>(oMain, "btnOpenColorDlg").PerformClick(), oForm =>
+            {
+                ((ColorDialog)Field(oMain, "colorDialog1")).Color = Color.Blue;
+                Accept(oForm);
+            });
+            Assert.Equal(Color.Blue.ToArgb(), Find<Button>(oMain, "btnOpenColorDlg").BackColor.ToArgb());
+            Assert.True(Pixel(oMain, "pict3Down", 2, 60).B > 200);
+            oMain.Close();
+        }
+
+        [Fact]
+        public void RotateAndFlipTurnTheOriginal()
+        {
+            string sFile;
+            frmMain oMain = StartWithOnePicture(out sFile);
+            Find<Button>(oMain, "btnImageRotate").PerformClick();
+            Assert.Equal(new Size(120, 240), Find<PictureBox>(oMain, "pict1Up").Image.Size);
+            Find<Button>(oMain, "btnImageFlipVert").PerformClick();
+            Find<Button>(oMain, "btnImageFlipHoriz").PerformClick();
+            Assert.True(Pixel(oMain, "pict1Up", 0, 0).R > 100);
+            oMain.Close();
+        }
+
+        [Fact]
+        public void SaveAPreviewAsJpegAtTheChosenQuality()
+        {
+            string sFile;
+            frmMain oMain = StartWithOnePicture(out sFile);
+            WithDialogs(() => Find<Button>(oMain, "btnQualityJPG").PerformClick(), Type("20"));
+            string sLow = Path.Combine(NewFolder(), "low.jpg");
+            PictureBox pict2Up = Find<PictureBox>(oMain, "pict2Up");
+            WithDialogs(() => Call(oMain, "SavePictureAs", pict2Up, true, ""), Type(sLow));
+            Assert.Equal("20", frmMain.ReadFromRegisterySTRING("JpgQuality"));
+            Assert.True(new FileInfo(sLow).Length < new FileInfo(sFile).Length);
+            oMain.Close();
+        }
+
+        static frmMain StartWithLaterList(out string[] asFiles)
+        {
+            string sFolder = NewFolder();
+            asFiles = new[] { Picture(Color.Red, "one.jpg", sFolder), Picture(Color.Green, "two.jpg", sFolder), Picture(Color.Blue, "three.jpg", sFolder) };
+            frmMain oMain = StartEditor(sFolder);
+            Call(oMain, "addAllImagesToListForLaterProcessingToolStripMenuItem_Click", null, EventArgs.Empty);
+            return oMain;
+        }
+
+        [Fact]
+        public void AddToLaterThenZipIt()
+        {
+            string[] asFiles;
+            frmMain oMain = StartWithLaterList(out asFiles);
+            Assert.Equal(3, Find<ListView>(oMain, "lstvLater").Items.Count);
+            string sZip = Path.Combine(NewFolder(), "later.zip");
+            WithDialogs(() => Call(oMain, "zipItCreateOneZIPfromAllImagesToolStripMenuItem_Click", null, EventArgs.Empty), Type(sZip));
+            using (var oZip = System.IO.Compression.ZipFile.OpenRead(sZip))
+            {
+                Assert.Equal(3, oZip.Entries.Count);
+            }
+            oMain.Close();
+        }
+
+        [Fact]
+        public void SaveTheLaterListToAFolder()
+        {
+            string[] asFiles;
+            frmMain oMain = StartWithLaterList(out asFiles);
+            string sTarget = NewFolder();
+            SetStatic("msLastPathLaterCopy", sTarget);
+            WithDialogs(() => Call(oMain, "saveToolStripLaterSaveToFolderALL_Click", null, EventArgs.Empty));
+            Assert.Equal(3, Directory.GetFiles(sTarget, "*.jpg").Length);
+            oMain.Close();
+        }
+
+        [Fact]
+        public void F2RenamesTheSelectedFile()
+        {
+            string sFile;
+            frmMain oMain = StartWithOnePicture(out sFile);
+            ListView lstvFiles = Find<ListView>(oMain, "lstvFiles");
+            Call(oMain, "lstvFiles_KeyDown", lstvFiles, new KeyEventArgs(Keys.F2));
+            TextBox edtF2 = Find<TextBox>(oMain, "edtF2");
+            Assert.True(edtF2.Visible);
+            edtF2.Text = "renamed.jpg";
+            WithDialogs(() => Call(oMain, "edtF2_KeyUp", edtF2, new KeyEventArgs(Keys.Enter)));
+            Assert.True(File.Exists(Path.Combine(Path.GetDirectoryName(sFile), "renamed.jpg")));
+            Assert.False(File.Exists(sFile));
+            oMain.Close();
+        }
+
+        [Fact]
+        public void ExifCsvListsEachPicture()
+        {
+            string sFile;
+            frmMain oMain = StartWithOnePicture(out sFile);
+            string sCsv = Path.Combine(NewFolder(), "exif.csv");
+            WithDialogs(() => Call(oMain, "generateCSVFileFromEXIFDataORIG_Click", null, EventArgs.Empty), Type(sCsv));
+            Assert.Contains("photo.jpg", File.ReadAllText(sCsv));
+            oMain.Close();
+        }
+
+        [Fact]
+        public void SendingAPictureByEmailWritesTheMessage()
+        {
+            string sFile;
+            frmMain oMain = StartWithOnePicture(out sFile);
+            var asSeen = WithDialogs(() => Call(oMain, "sendByEmailMenuORIG_Click", null, EventArgs.Empty));
+            string sEml = Directory.GetFiles(Path.GetTempPath(), "*.eml").OrderBy(f => File.GetLastWriteTime(f)).Last();
+            Assert.Contains(asSeen, s => s.Contains(Path.GetFileName(sEml)));
+            Assert.Contains("photo", File.ReadAllText(sEml));
+            oMain.Close();
+        }
+
+        [Fact]
+        public void AWrongRegistrationKeyIsRefused()
+        {
+            frmMain oMain = StartEditor();
+            var asSeen = WithDialogs(() => Find<Button>(oMain, "btnRegistration").PerformClick(), Type("Somebody^12345"));
+            Assert.Contains(asSeen, s => s.Contains("Wrong registration key"));
+            Assert.Equal("", frmMain.ReadFromRegisterySTRING("Registrated"));
+            Assert.Equal("", frmMain.msApplRegistredTo);
+            oMain.Close();
+        }
+
+        [Fact]
+        public void ClosingKeepsTheSettingsForTheNextStart()
+        {
+            frmMain oMain = StartEditor();
+            Find<CheckBox>(oMain, "chkSepia").Checked = true;
+            Find<ScrollBar>(oMain, "scrlSepia").Value = 42;
+            oMain.Close();
+            oMain = StartEditor();
+            Assert.True(Find<CheckBox>(oMain, "chkSepia").Checked);
+            Assert.Equal(42, Find<ScrollBar>(oMain, "scrlSepia").Value);
+            Find<CheckBox>(oMain, "chkSepia").Checked = false;
+            oMain.Close();
+        }
     }
 }
