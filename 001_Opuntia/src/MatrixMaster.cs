@@ -36,26 +36,39 @@ namespace Opuntia
                 new float[] { 0, 0, 0, 0, 1 }
             };
 
+            // Mono's libgdiplus caps results above the top of the range but lets results below 0
+            // wrap round to bright values, so no matrix here may give less than 0 for any colour.
+            // The contrast effects therefore stretch from black when v > 0, and only lower the
+            // contrast around middle grey when v < 0.
+            float fContrastOffset = (v < 0) ? -v / 2 : 0;
+
             switch (eType)
             {
                 case EMatrixType.Brightness:
-                    // v is added to every colour: 0.5 lightens by a quarter of the range, -1
-                    // darkens by half.
-                    SetOffset(aMatrix, v / 2);
+                    // A positive v lightens by adding v / 2 (0.5 adds a quarter of the range), a
+                    // negative v darkens by scaling down (-1 halves every colour).
+                    if (v >= 0)
+                    {
+                        SetOffset(aMatrix, v / 2);
+                    }
+                    else
+                    {
+                        SetScale(aMatrix, 1 + v / 2, 1 + v / 2, 1 + v / 2);
+                    }
                     break;
 
                 case EMatrixType.Contrast:
-                    // The colours are stretched by 1 + v around middle grey: 0 keeps the picture,
-                    // -1 gives plain grey.
+                    // The colours are multiplied by 1 + v: 0 keeps the picture, -1 gives plain
+                    // grey.
                     SetScale(aMatrix, 1 + v, 1 + v, 1 + v);
-                    SetOffset(aMatrix, -v / 2);
+                    SetOffset(aMatrix, fContrastOffset);
                     break;
 
                 case EMatrixType.Grayscale:
                     // Every output channel gets the luminance, so 0 is already grey; v sets the
                     // contrast of the grey picture as for Contrast.
                     SetRows(aMatrix, new float[] { fLumR, fLumR, fLumR }, new float[] { fLumG, fLumG, fLumG }, new float[] { fLumB, fLumB, fLumB }, 1 + v);
-                    SetOffset(aMatrix, -v / 2);
+                    SetOffset(aMatrix, fContrastOffset);
                     break;
 
                 case EMatrixType.RedBlueFilter:
@@ -76,11 +89,11 @@ namespace Opuntia
                     break;
 
                 case EMatrixType.InvertColors:
-                    // Each colour c becomes (1 - v) * c + v * (1 - c): 1 is the full negative, 0
-                    // keeps the picture, 0.5 gives plain grey and a negative v raises the
-                    // contrast instead.
-                    SetScale(aMatrix, 1 - 2 * v, 1 - 2 * v, 1 - 2 * v);
-                    SetOffset(aMatrix, v);
+                    // Each colour c becomes (1 - a) * c + a * (1 - c) with a = (1 + v) / 2: 1 is
+                    // the full negative, -1 keeps the picture and 0 gives plain grey.
+                    float fAmount = (1 + v) / 2;
+                    SetScale(aMatrix, 1 - 2 * fAmount, 1 - 2 * fAmount, 1 - 2 * fAmount);
+                    SetOffset(aMatrix, fAmount);
                     break;
             }
             return aMatrix;
