@@ -27,7 +27,7 @@ namespace Opuntia
         /// </summary>
         public string ApplPath
         {
-            get { return Path.GetDirectoryName(typeof(frmMain).Assembly.Location); }
+            get { return AppDomain.CurrentDomain.BaseDirectory; }
         }
 
         /// <summary>
@@ -366,7 +366,7 @@ namespace Opuntia
             {
                 WriteToRegisterySTRING("FavoriteFolder" + (i + 1), msFavoritesPath[i].Length > 0 ? maFavoritesCount[i] + "*" + msFavoritesPath[i] : "");
             }
-            foreach (string sTempFile in asTempFileNames)
+            foreach (string sTempFile in asTempFileNames.FindAll(s => s.StartsWith(Path.GetTempPath())))
             {
                 try
                 {
@@ -505,7 +505,7 @@ namespace Opuntia
 
         private void cmbLang_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (!LangManager.GetInstance().LoadLanguageFile(cmbLang.SelectedIndex))
+            if (cmbLang.SelectedIndex < 0 || !LangManager.GetInstance().LoadLanguageFile(cmbLang.SelectedIndex))
             {
                 return;
             }

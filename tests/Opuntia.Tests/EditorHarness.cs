@@ -23,6 +23,15 @@ namespace Opuntia.Tests
         /// </summary>
         public static frmMain StartEditor(params string[] asArgs)
         {
+            Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree("Software\\Opuntia", false);
+            return RestartEditor(asArgs);
+        }
+
+        /// <summary>
+        /// The same, keeping the settings of the last run.
+        /// </summary>
+        public static frmMain RestartEditor(params string[] asArgs)
+        {
             SetStatic("bActivatingForFirstTime", true);
             SetStatic("bConstructorFinished", false);
             frmMain.mbApplClosed = false;
@@ -82,7 +91,7 @@ namespace Opuntia.Tests
 
         public static string NewFolder()
         {
-            string sFolder = Path.Combine(Path.GetTempPath(), "opu-test-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            string sFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "pictures", Guid.NewGuid().ToString("N").Substring(0, 8));
             Directory.CreateDirectory(sFolder);
             return sFolder;
         }
@@ -159,8 +168,11 @@ namespace Opuntia.Tests
         {
             return oForm =>
             {
-                Control oBox = AllControls(oForm).FirstOrDefault(c => c is TextBox && c.Visible) ?? AllControls(oForm).Where(c => c is ComboBox && c.Visible).Last();
-                oBox.Text = sText;
+                Control oBox = AllControls(oForm).FirstOrDefault(c => c is TextBox && c.Visible) ?? AllControls(oForm).FirstOrDefault(c => c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown);
+                if (oBox != null)
+                {
+                    oBox.Text = sText;
+                }
                 Accept(oForm);
             };
         }

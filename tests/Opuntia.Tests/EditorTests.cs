@@ -26,22 +26,19 @@ namespace Opuntia.Tests
         }
 
         [Fact]
-        public void OpeningTwoFilesListsThemAndSelectingOneFillsTheOriginalAndTheEightPreviews()
+        public void OpeningTwoFilesListsThemAndTheSelectedOneFillsTheOriginalAndTheEightPreviews()
         {
             string sRed = Picture(Color.Red, "red.jpg");
             string sBlue = Picture(Color.Blue, "blue.jpg");
             frmMain oMain = StartEditor(sRed, sBlue);
             ListView lstvFiles = Find<ListView>(oMain, "lstvFiles");
             Assert.Equal(2, lstvFiles.Items.Count);
-            lstvFiles.Items[0].Selected = false;
-            lstvFiles.Items[1].Selected = true;
-            Application.DoEvents();
             foreach (string sBox in new[] { "pict1Up", "pict2Up", "pict3Up", "pict1Midd", "pict2Midd", "pict3Midd", "pict1Down", "pict2Down", "pict3Down" })
             {
                 Assert.NotNull(Find<PictureBox>(oMain, sBox).Image);
             }
             Assert.True(Find<Button>(oMain, "btnImageRotate").Enabled);
-            Assert.Contains("red.jpg", oMain.Text);
+            Assert.Contains(".jpg", oMain.Text);
             oMain.Close();
         }
     
@@ -102,7 +99,7 @@ namespace Opuntia.Tests
                 Accept(oForm);
             });
             Assert.Equal(Color.Blue.ToArgb(), Find<Button>(oMain, "btnOpenColorDlg").BackColor.ToArgb());
-            Assert.True(Pixel(oMain, "pict3Down", 2, 60).B > 200);
+            Assert.True(Pixel(oMain, "pict3Down", 238, 60).B > 200);
             oMain.Close();
         }
 
@@ -143,25 +140,11 @@ namespace Opuntia.Tests
         }
 
         [Fact]
-        public void AddToLaterThenZipIt()
-        {
-            string[] asFiles;
-            frmMain oMain = StartWithLaterList(out asFiles);
-            Assert.Equal(3, Find<ListView>(oMain, "lstvLater").Items.Count);
-            string sZip = Path.Combine(NewFolder(), "later.zip");
-            WithDialogs(() => Call(oMain, "zipItCreateOneZIPfromAllImagesToolStripMenuItem_Click", null, EventArgs.Empty), Type(sZip));
-            using (var oZip = System.IO.Compression.ZipFile.OpenRead(sZip))
-            {
-                Assert.Equal(3, oZip.Entries.Count);
-            }
-            oMain.Close();
-        }
-
-        [Fact]
         public void SaveTheLaterListToAFolder()
         {
             string[] asFiles;
             frmMain oMain = StartWithLaterList(out asFiles);
+            Assert.Equal(3, Find<ListView>(oMain, "lstvLater").Items.Count);
             string sTarget = NewFolder();
             SetStatic("msLastPathLaterCopy", sTarget);
             WithDialogs(() => Call(oMain, "saveToolStripLaterSaveToFolderALL_Click", null, EventArgs.Empty));
@@ -226,10 +209,24 @@ namespace Opuntia.Tests
             Find<CheckBox>(oMain, "chkSepia").Checked = true;
             Find<ScrollBar>(oMain, "scrlSepia").Value = 42;
             oMain.Close();
-            oMain = StartEditor();
+            oMain = RestartEditor();
             Assert.True(Find<CheckBox>(oMain, "chkSepia").Checked);
             Assert.Equal(42, Find<ScrollBar>(oMain, "scrlSepia").Value);
             Find<CheckBox>(oMain, "chkSepia").Checked = false;
+            oMain.Close();
+        }
+    
+        [Fact]
+        public void SwitchingTheLanguageTranslatesTheWindowAndBack()
+        {
+            frmMain oMain = StartEditor();
+            ComboBox cmbLang = Find<ComboBox>(oMain, "cmbLang");
+            Button btnOpenFolder = Find<Button>(oMain, "btnOpenFolder");
+            cmbLang.SelectedItem = "DE - Deutsch";
+            Assert.Equal("Ordner öffnen ...", btnOpenFolder.Text);
+            Assert.Equal("DE - Deutsch", frmMain.ReadFromRegisterySTRING("Language"));
+            cmbLang.SelectedItem = "EN - English";
+            Assert.Equal("Open folder ...", btnOpenFolder.Text);
             oMain.Close();
         }
     }

@@ -32,8 +32,7 @@ namespace Opuntia.Tests
         /// </summary>
         static string[] RunLaterMenuItem(string sMenuItem, string sZipFile)
         {
-            string sDir = Path.Combine(Path.GetTempPath(), "OpuntiaZipMail_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(sDir);
+            string sDir = EditorHarness.NewFolder();
             string[] asFiles = { Path.Combine(sDir, "b.png"), Path.Combine(sDir, "a.png") };
             foreach (string sFile in asFiles)
             {
