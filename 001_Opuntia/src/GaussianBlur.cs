@@ -330,12 +330,12 @@ namespace Opuntia
                         if (frmMain.mbApplClosed)
                             return;
 
-                        ri++;
                         if (ri >= source.Length)
                             break;
 
                         val += source[ri] - fv;
                         dest[ti++] = (int)Math.Round(val * iar);
+                        ri++;
                     }
 
                     for (int j = r + 1; j < w - r; j++)
@@ -343,14 +343,14 @@ namespace Opuntia
                         if (frmMain.mbApplClosed)
                             return;
 
-                        ri++;
-                        li++;
-                        ti++;
                         if (ri >= source.Length || li >= dest.Length || ti >= dest.Length)
                             break;
 
-                        val += source[ri] - dest[li];
+                        val += source[ri] - source[li];
                         dest[ti] = (int)Math.Round(val * iar);
+                        ri++;
+                        li++;
+                        ti++;
                     }
 
                     for (int j = w - r; j < w; j++)
@@ -358,13 +358,13 @@ namespace Opuntia
                         if (frmMain.mbApplClosed)
                             return;
 
-                        ti++;
-                        li++;
                         if (li >= source.Length || ti >= dest.Length)
                             break;
 
                         val += lv - source[li];
                         dest[ti] = (int)Math.Round(val * iar);
+                        ti++;
+                        li++;
                     }
                 });
             }

@@ -126,6 +126,9 @@ namespace Opuntia
                     if (sPath.ToUpperInvariant().EndsWith("EN - ENGLISH.LNG"))
                     {
                         htTexts = new Hashtable();
+                        sLoadedLanguageFull = "EN - English";
+                        sLoadedLanguage = "English";
+                        sLanguageISO = "EN";
                         return true;
                     }
 

@@ -40,7 +40,7 @@ namespace Opuntia
                         {
                             sNewFileNameOnly = Path.Combine(Path.GetDirectoryName((string)lstvLater.SelectedItems[0].Tag), sNewName);
                             sNewExtensionOnly = Path.GetExtension((string)lstvLater.SelectedItems[0].Tag);
-                            sOldFileNameOnly = Path.GetFileName((string)lstvLater.SelectedItems[0].Tag);
+                            sOldFileNameOnly = (string)lstvLater.SelectedItems[0].Tag;
                         }
                         else if (bIsLATER && (lstvLater.SelectedItems.Count > 1)) //if edtF2 activayed for later process and there is more files selected
                         {
@@ -56,7 +56,7 @@ namespace Opuntia
                                 {
                                     sNewFileNameOnly = Path.Combine(Path.GetDirectoryName((string)lstvLater.SelectedItems[0].Tag), sNewName);
                                     sNewExtensionOnly = Path.GetExtension((string)lstvLater.SelectedItems[0].Tag);
-                                    sOldFileNameOnly = Path.GetFileName((string)lstvLater.SelectedItems[0].Tag);
+                                    sOldFileNameOnly = (string)lstvLater.SelectedItems[0].Tag;
                                 }
                                 else
                                 {
@@ -71,7 +71,7 @@ namespace Opuntia
                         {
                             sNewFileNameOnly = Path.Combine(Path.GetDirectoryName((string)lstvFiles.SelectedItems[0].Tag), sNewName);
                             sNewExtensionOnly = Path.GetExtension((string)lstvFiles.SelectedItems[0].Tag);
-                            sOldFileNameOnly = Path.GetFileName((string)lstvFiles.SelectedItems[0].Tag);
+                            sOldFileNameOnly = (string)lstvFiles.SelectedItems[0].Tag;
                         }
 
                         try
@@ -85,15 +85,15 @@ namespace Opuntia
                                 sNewFileNameOnly += sNewExtensionOnly;
                             }
 
-                            // Compares the typed text with the old file name only, so an unchanged
-                            // name makes no file operation; a name that differs only in case is
-                            // still moved.
-                            if (sOldFileNameOnly != sNewName)
+                            // Compares the old path with the new one, so an unchanged name makes no
+                            // file operation; a name that differs only in case is still moved, and
+                            // the file itself is not taken for an existing target.
+                            if (sOldFileNameOnly != sNewFileNameOnly)
                             {
                                 string sNewFileNameWithoutPath_BAK = "";
                                 bool bCanRename = true;
 
-                                if (File.Exists(sNewFileNameOnly))
+                                if (File.Exists(sNewFileNameOnly) && string.Compare(sOldFileNameOnly, sNewFileNameOnly, true) != 0)
                                 {
                                     //if file with new name already exists than request for overwrtriting.
                                     if (MessageBox.Show(LangManager.GetInstance().GetText("File already exists. Do you want to overwrite it?"), LangManager.GetInstance().GetText("Question"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
@@ -197,7 +197,8 @@ namespace Opuntia
 
                 string sNewFileNameWithoutPath_BAK = "";
 
-                if (File.Exists(sNewFileNameOnly))
+                // A file that already has the new name, in any case, is not its own target.
+                if (File.Exists(sNewFileNameOnly) && string.Compare((string)lvi.Tag, sNewFileNameOnly, true) != 0)
                 {
                     //if file with new name already exists than request for overwrtriting.
                     if (MessageBox.Show(LangManager.GetInstance().GetText("File already exists. Do you want to overwrite it?"), LangManager.GetInstance().GetText("Question"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)

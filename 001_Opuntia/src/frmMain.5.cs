@@ -596,7 +596,7 @@ namespace Opuntia
 				int iRefresh = 100;
 				// The loop pumps messages so the timed dialog can close itself. The counter only
 				// caps how long this form keeps waiting for it.
-				int iTimeOut_100msec = (iTimeOutInSeconds + 2) * 1000 * (1000 / iRefresh);
+				int iTimeOut_100msec = (iTimeOutInSeconds + 2) * (1000 / iRefresh);
 				int iCommon = 0;
 				while (oShowMsg.Visible) {
 					System.Threading.Thread.Sleep(iRefresh);
@@ -739,9 +739,7 @@ namespace Opuntia
 								}
 								iCntr++;
 								iStadium = 14;
-								// The path is upper-cased here, so both the File and Path columns
-								// hold upper-case names.
-								string sF1 = ((string)oLVI.Tag).ToUpper();
+								string sF1 = (string)oLVI.Tag;
 								iStadium = 15;
 								string sRecord = GetExifData(sF1, false, false, true);
 								// Files that yield an empty EXIF record are left out of the CSV.

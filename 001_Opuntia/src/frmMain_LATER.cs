@@ -817,8 +817,12 @@ namespace Opuntia
                             //----
                             iStadium = 9;
                             string sDestination = Path.Combine(msLastPathLaterCopy, sName);
-                            // An existing target is deleted first, so that file is gone even if
-                            // the copy then fails.
+                            // A picture already in the chosen folder is left as it is. Any other
+                            // existing target is deleted first, so it is gone even if the copy fails.
+                            if (string.Compare(Path.GetFullPath(s), Path.GetFullPath(sDestination), true) == 0)
+                            {
+                                continue;
+                            }
                             if (File.Exists(sDestination))
                             {
                                 File.Delete(sDestination);

@@ -70,6 +70,8 @@ namespace Opuntia
             // 0. It does not fall back to the "10" default.
             numLongerSizeToUSERDEF.Value = ParseSafetyInt(ReadRegValue("Resize-Longer", "10"), 0);
             numShorterSizeToUSERDEF.Value = ParseSafetyInt(ReadRegValue("Resize-Shorter", "10"), 0);
+            // LoadNextImage allows up to 10000, so the stored value may exceed the designer's 400.
+            numPercent.Maximum = 10000;
             numPercent.Value = ParseSafetyInt(ReadRegValue("Resize-Percent", "10"), 0);
             cmbDestFileType.SelectedIndex = ParseSafetyInt(ReadRegValue("Resize-DestFileType", "0"), 0);
             if(cmbDestFileType.SelectedIndex<0)
@@ -589,7 +591,6 @@ namespace Opuntia
                 miPercentW = 0;
                 miPercentH = 0;
 
-                bChangesSaved = true;
                 txtPleaseWait.Visible = true;
                 txtPleaseWait.Text = LangManager.GetInstance().GetText("Loading image [") + msCurrentFileName + "] ...";
                 txtPleaseWait.Visible = true;
@@ -715,6 +716,8 @@ namespace Opuntia
                 numPercent_ValueChanged(null, null);
                 stadium = 35;
                 OnRadioCheckedChanged(null, null);
+                // Set after the handlers above, which mark the sizes as changed.
+                bChangesSaved = true;
 
                 stadium = 40;
                 txtPleaseWait.Visible = false;

@@ -126,6 +126,9 @@ namespace OpuntiaWebGen
                     if (sFileFullPath.ToUpperInvariant().EndsWith("EN - ENGLISH.LNG"))
                     {
                         htTexts = new System.Collections.Hashtable();
+                        sLoadedLanguageFull = "EN - English";
+                        sLoadedLanguage = "English";
+                        sLanguageISO = "EN";
                         return true;
                     }
 
