@@ -1,11 +1,89 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Opuntia.Tests
 {
+    /// <summary>
+    /// Issue 5: each test runs a job of the editor as the user starts it and fails before its mend.
+    /// </summary>
     public class SlipTests
     {
+        const BindingFlags ALL = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+        static object Call(object o, string sMethod, params object[] a)
+        {
+            return o.GetType().GetMethod(sMethod, ALL).Invoke(o, a);
+        }
+
+        static T Get<T>(object o, string sField)
+        {
+            return (T)o.GetType().GetField(sField, ALL).GetValue(o);
+        }
+
+        /// <summary>
+        /// A new folder with the given pictures, each 40x30, half black and half white.
+        /// </summary>
+        static string MakePictures(params string[] asNames)
+        {
+            string sFolder = Path.Combine(Path.GetTempPath(), "slip-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(sFolder);
+            foreach (string sName in asNames)
+            {
+                using (Bitmap bmp = new Bitmap(40, 30))
+                {
+                    using (Graphics g = Graphics.FromImage(bmp))
+                    {
+                        g.Clear(Color.White);
+                        g.FillRectangle(Brushes.Black, 0, 0, 20, 30);
+                    }
+                    bmp.Save(Path.Combine(sFolder, sName), ImageFormat.Jpeg);
+                }
+            }
+            return sFolder;
+        }
+
+        /// <summary>
+        /// Starts the editor on a folder as Program.Main does.
+        /// </summary>
+        static frmMain StartEditor(string sFolder)
+        {
+            frmMain.mbApplClosed = false;
+            frmMain oFrm = new frmMain();
+            typeof(frmMain).GetField("msInitFolder", ALL).SetValue(oFrm, sFolder);
+            oFrm.Show();
+            oFrm.Activate();
+            Application.DoEvents();
+            return oFrm;
+        }
+
+        /// <summary>
+        /// Answers every message box and file dialog with its default button and notes its title.
+        /// </summary>
+        static Timer AnswerDialogs(List<string> asTitles)
+        {
+            Timer oTimer = new Timer() { Interval = 200 };
+            oTimer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (f.GetType().Namespace == "System.Windows.Forms" && f.AcceptButton != null)
+                    {
+                        asTitles.Add(f.Text);
+                        f.AcceptButton.PerformClick();
+                    }
+                }
+            };
+            oTimer.Start();
+            return oTimer;
+        }
+
         [Fact]
         public void BlurOfHalfBlackHalfWhiteKeepsItsBorders()
         {
@@ -23,6 +101,30 @@ namespace Opuntia.Tests
                 Assert.Equal(255, bmpBlur.GetPixel(39, y).R);
                 Assert.Equal(0, bmpBlur.GetPixel(0, y).R);
             }
+        }
+
+        [Fact]
+        public void ResizeMovesToNextPictureWithoutAskingAndReopensAfterLargePercent()
+        {
+            string sFolder = MakePictures("a.jpg", "b.jpg");
+            frmMain oFrm = StartEditor(sFolder);
+            Call(oFrm, "addAllImagesToListForLaterProcessingToolStripMenuItem_Click", null, EventArgs.Empty);
+            List<string> asTitles = new List<string>();
+            using (Timer oTimer = AnswerDialogs(asTitles))
+            {
+                Call(oFrm, "resizeItToolStripMenuItem_Click", null, EventArgs.Empty);
+                frmResize oResize = Application.OpenForms.OfType<frmResize>().Last();
+                Get<Button>(oResize, "btnMoveToNextPicture").PerformClick();
+                Application.DoEvents();
+                Assert.Empty(asTitles);
+                Assert.Contains("b.jpg", oResize.Text);
+
+                Get<NumericUpDown>(oResize, "numPercent").Value = 500;
+                oResize.Close();
+                Call(oFrm, "resizeItToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.NotSame(oResize, Application.OpenForms.OfType<frmResize>().Last());
+            }
+            oFrm.Close();
         }
     }
 }
