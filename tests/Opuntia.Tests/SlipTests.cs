@@ -104,26 +104,33 @@ namespace Opuntia.Tests
         }
 
         [Fact]
-        public void ResizeMovesToNextPictureWithoutAskingAndReopensAfterLargePercent()
+        public void ResizeMovesToNextPictureWithoutAsking()
         {
-            string sFolder = MakePictures("a.jpg", "b.jpg");
-            frmMain oFrm = StartEditor(sFolder);
+            frmMain oFrm = StartEditor(MakePictures("a.jpg", "b.jpg"));
             Call(oFrm, "addAllImagesToListForLaterProcessingToolStripMenuItem_Click", null, EventArgs.Empty);
+            Call(oFrm, "resizeItToolStripMenuItem_Click", null, EventArgs.Empty);
+            frmResize oResize = Application.OpenForms.OfType<frmResize>().Last();
             List<string> asTitles = new List<string>();
             using (Timer oTimer = AnswerDialogs(asTitles))
             {
-                Call(oFrm, "resizeItToolStripMenuItem_Click", null, EventArgs.Empty);
-                frmResize oResize = Application.OpenForms.OfType<frmResize>().Last();
                 Get<Button>(oResize, "btnMoveToNextPicture").PerformClick();
-                Application.DoEvents();
-                Assert.Empty(asTitles);
-                Assert.Contains("b.jpg", oResize.Text);
-
-                Get<NumericUpDown>(oResize, "numPercent").Value = 500;
-                oResize.Close();
-                Call(oFrm, "resizeItToolStripMenuItem_Click", null, EventArgs.Empty);
-                Assert.NotSame(oResize, Application.OpenForms.OfType<frmResize>().Last());
             }
+            Assert.Empty(asTitles);
+            Assert.Contains("b.jpg", oResize.Text);
+            oFrm.Close();
+        }
+
+        [Fact]
+        public void ResizeOpensAgainAfterPercentAbove400()
+        {
+            frmMain oFrm = StartEditor(MakePictures("a.jpg"));
+            Call(oFrm, "addAllImagesToListForLaterProcessingToolStripMenuItem_Click", null, EventArgs.Empty);
+            Call(oFrm, "resizeItToolStripMenuItem_Click", null, EventArgs.Empty);
+            frmResize oResize = Application.OpenForms.OfType<frmResize>().Last();
+            Get<NumericUpDown>(oResize, "numPercent").Value = 500;
+            oResize.Close();
+            Call(oFrm, "resizeItToolStripMenuItem_Click", null, EventArgs.Empty);
+            Assert.NotSame(oResize, Application.OpenForms.OfType<frmResize>().Last());
             oFrm.Close();
         }
     }
