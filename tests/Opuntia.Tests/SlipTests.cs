@@ -1,137 +1,76 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static Opuntia.Tests.EditorHarness;
 
 namespace Opuntia.Tests
 {
     /// <summary>
     /// Issue 5: each test runs a job of the editor as the user starts it and fails before its mend.
     /// </summary>
+    [Collection("frmMain")]
     public class SlipTests
     {
-        const BindingFlags ALL = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
-
-        static object Call(object o, string sMethod, params object[] a)
-        {
-            return o.GetType().GetMethod(sMethod, ALL).Invoke(o, a);
-        }
-
-        static T Get<T>(object o, string sField)
-        {
-            return (T)o.GetType().GetField(sField, ALL).GetValue(o);
-        }
-
-        /// <summary>
-        /// A new folder with the given pictures, each 40x30, half black and half white.
-        /// </summary>
-        static string MakePictures(params string[] asNames)
-        {
-            string sFolder = Path.Combine(Path.GetTempPath(), "slip-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(sFolder);
-            foreach (string sName in asNames)
-            {
-                using (Bitmap bmp = new Bitmap(40, 30))
-                {
-                    using (Graphics g = Graphics.FromImage(bmp))
-                    {
-                        g.Clear(Color.White);
-                        g.FillRectangle(Brushes.Black, 0, 0, 20, 30);
-                    }
-                    bmp.Save(Path.Combine(sFolder, sName), ImageFormat.Jpeg);
-                }
-            }
-            return sFolder;
-        }
-
-        /// <summary>
-        /// Starts the editor on a folder as Program.Main does.
-        /// </summary>
-        static frmMain StartEditor(string sFolder)
-        {
-            frmMain.mbApplClosed = false;
-            frmMain oFrm = new frmMain();
-            typeof(frmMain).GetField("msInitFolder", ALL).SetValue(oFrm, sFolder);
-            oFrm.Show();
-            oFrm.Activate();
-            Application.DoEvents();
-            return oFrm;
-        }
-
-        /// <summary>
-        /// Answers every message box and file dialog with its default button and notes its title.
-        /// </summary>
-        static Timer AnswerDialogs(List<string> asTitles)
-        {
-            Timer oTimer = new Timer() { Interval = 200 };
-            oTimer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                {
-                    if (f.GetType().Namespace == "System.Windows.Forms" && f.AcceptButton != null)
-                    {
-                        asTitles.Add(f.Text);
-                        f.AcceptButton.PerformClick();
-                    }
-                }
-            };
-            oTimer.Start();
-            return oTimer;
-        }
-
         [Fact]
-        public void BlurOfHalfBlackHalfWhiteKeepsItsBorders()
+        public void BlurPreviewOfHalfBlackHalfWhiteKeepsItsBorders()
         {
-            Bitmap bmp = new Bitmap(40, 10);
-            using (Graphics g = Graphics.FromImage(bmp))
+            string sFile = Path.Combine(NewFolder(), "half.png");
+            using (Bitmap bmp = new Bitmap(40, 10))
             {
-                g.Clear(Color.White);
-                g.FillRectangle(Brushes.Black, 0, 0, 20, 10);
+                using (Graphics g = Graphics.FromImage(bmp))
+                {
+                    g.Clear(Color.White);
+                    g.FillRectangle(Brushes.Black, 0, 0, 20, 10);
+                }
+                bmp.Save(sFile);
             }
-            Type tBlur = typeof(frmMain).Assembly.GetType("Opuntia.GaussianBlur");
-            object oBlur = Activator.CreateInstance(tBlur, bmp);
-            Bitmap bmpBlur = (Bitmap)tBlur.GetMethod("Process").Invoke(oBlur, new object[] { 3 });
-            for (int y = 0; y < 10; y++)
+            frmMain oMain = StartEditor(sFile);
+            Find<HScrollBar>(oMain, "scrlBlur").Value = 3;
+            Call(oMain, "scrlBlur_Scroll", null, new ScrollEventArgs(ScrollEventType.EndScroll, 3));
+            Bitmap bmpBlur = (Bitmap)Find<PictureBox>(oMain, "pict3Midd").Image;
+            for (int y = 0; y < bmpBlur.Height; y++)
             {
-                Assert.Equal(255, bmpBlur.GetPixel(39, y).R);
+                Assert.Equal(255, bmpBlur.GetPixel(bmpBlur.Width - 1, y).R);
                 Assert.Equal(0, bmpBlur.GetPixel(0, y).R);
             }
+            oMain.Close();
+        }
+
+        /// <summary>
+        /// Opens the resize window on the pictures of a new folder, through the Later list.
+        /// </summary>
+        static frmResize StartResize(frmMain oMain)
+        {
+            Call(oMain, "addAllImagesToListForLaterProcessingToolStripMenuItem_Click", null, EventArgs.Empty);
+            Call(oMain, "resizeItToolStripMenuItem_Click", null, EventArgs.Empty);
+            return Application.OpenForms.OfType<frmResize>().Last();
         }
 
         [Fact]
         public void ResizeMovesToNextPictureWithoutAsking()
         {
-            frmMain oFrm = StartEditor(MakePictures("a.jpg", "b.jpg"));
-            Call(oFrm, "addAllImagesToListForLaterProcessingToolStripMenuItem_Click", null, EventArgs.Empty);
-            Call(oFrm, "resizeItToolStripMenuItem_Click", null, EventArgs.Empty);
-            frmResize oResize = Application.OpenForms.OfType<frmResize>().Last();
-            List<string> asTitles = new List<string>();
-            using (Timer oTimer = AnswerDialogs(asTitles))
-            {
-                Get<Button>(oResize, "btnMoveToNextPicture").PerformClick();
-            }
-            Assert.Empty(asTitles);
+            string sFolder = NewFolder();
+            Picture(Color.Red, "a.jpg", sFolder);
+            Picture(Color.Blue, "b.jpg", sFolder);
+            frmMain oMain = StartEditor(sFolder);
+            frmResize oResize = StartResize(oMain);
+            Assert.Empty(WithDialogs(() => Find<Button>(oResize, "btnMoveToNextPicture").PerformClick()));
             Assert.Contains("b.jpg", oResize.Text);
-            oFrm.Close();
+            oMain.Close();
         }
 
         [Fact]
         public void ResizeOpensAgainAfterPercentAbove400()
         {
-            frmMain oFrm = StartEditor(MakePictures("a.jpg"));
-            Call(oFrm, "addAllImagesToListForLaterProcessingToolStripMenuItem_Click", null, EventArgs.Empty);
-            Call(oFrm, "resizeItToolStripMenuItem_Click", null, EventArgs.Empty);
-            frmResize oResize = Application.OpenForms.OfType<frmResize>().Last();
-            Get<NumericUpDown>(oResize, "numPercent").Value = 500;
+            frmMain oMain = StartEditor(Path.GetDirectoryName(Picture(Color.Red)));
+            frmResize oResize = StartResize(oMain);
+            Find<NumericUpDown>(oResize, "numPercent").Value = 500;
             oResize.Close();
-            Call(oFrm, "resizeItToolStripMenuItem_Click", null, EventArgs.Empty);
-            Assert.NotSame(oResize, Application.OpenForms.OfType<frmResize>().Last());
-            oFrm.Close();
+            Assert.NotSame(oResize, StartResize(oMain));
+            oMain.Close();
         }
     }
 }
