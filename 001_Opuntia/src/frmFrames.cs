@@ -235,18 +235,13 @@ namespace Opuntia
         }
 
         /// <summary>
-        /// Saves the preview to a temporary JPEG and puts it on the main window's Later list,
-        /// which deletes it when the program ends.
+        /// Saves the preview to a temporary JPEG and puts it on the main window's Later list.
         /// </summary>
         private void btnSaveThisPictureToList_Click(object sender, EventArgs e)
         {
-            if (pictPreview.Image == null)
-                return;
-            string sTmp = Path.Combine(Path.GetTempPath(), "Opuntia");
-            Directory.CreateDirectory(sTmp);
-            sTmp = Path.Combine(sTmp, ResultName("-tmp" + DateTime.Now.Ticks + ".jpg"));
-            if (SaveResultToFile(sTmp))
-                frmMain.GetInstance().AddToListForLaterProcessing(null, sTmp);
+            string s = frmMain.GetInstance().SaveFileForDoubleClickAndShowIt(pictPreview, ".jpg", ResultName(""), false);
+            if (s.Length > 0)
+                frmMain.GetInstance().AddToListForLaterProcessing(null, s);
         }
 
         private void btnMoveToNextPicture_Click(object sender, EventArgs e)
