@@ -16,9 +16,7 @@ namespace Opuntia
             // chkFading
             // 
             this.chkFading.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.chkFading.Location = new System.Drawing.Point(546, 76);
             this.chkFading.Name = "chkFading";
-            this.chkFading.Size = new System.Drawing.Size(242, 24);
             this.chkFading.TabIndex = 9;
             this.chkFading.Text = "Fading from left to right";
             this.chkFading.UseVisualStyleBackColor = true;

@@ -21,6 +21,8 @@ namespace Opuntia
             numValue.Maximum = 255;
             lblCaption.Visible = false;
             txtCaption.Visible = false;
+            // In the place of the caption, whose layout the base window has already scaled.
+            chkFading.Bounds = lblCaption.Bounds;
         }
 
         /// <summary>
