@@ -7,6 +7,8 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Opuntia.Tests
 {
     /// <summary>

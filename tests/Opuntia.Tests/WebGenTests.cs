@@ -52,12 +52,13 @@ namespace Opuntia.Tests
                 mTimer.Interval = 300;
                 mTimer.Tick += (s, e) =>
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => !(f is WebGen)).ToList()) { masDialogs.Add(f.Text); f.Close(); }
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && !(f is WebGen)).ToList()) { masDialogs.Add(f.Text); f.Close(); }
                 };
                 mTimer.Start();
             }
             WebGen frm = new WebGen();
             if (sOpu != null) frm.SetInitFileName(sOpu);
+            frm.FormClosed += (s, e) => { mTimer.Stop(); mTimer = null; };
             frm.Show();
             Application.DoEvents();
             return frm;

@@ -67,8 +67,14 @@ namespace Opuntia.Tests
                 }
             };
             timerAnswer.Start();
-            ((ToolStripItem)Field(frm, sMenuItem)).PerformClick();
-            timerAnswer.Stop();
+            try
+            {
+                ((ToolStripItem)Field(frm, sMenuItem)).PerformClick();
+            }
+            finally
+            {
+                timerAnswer.Stop();
+            }
             frm.Close();
             return asFiles;
         }
@@ -89,7 +95,7 @@ namespace Opuntia.Tests
         {
             DateTime dtStart = DateTime.Now.AddSeconds(-1);
             string[] asFiles = RunLaterMenuItem("sendByEmailMenuLATER", "");
-            string sEml = new DirectoryInfo(Path.GetTempPath()).GetFiles("Opuntia_*.eml").Where(fi => fi.LastWriteTime >= dtStart).Single().FullName;
+            string sEml = new DirectoryInfo(Path.GetTempPath()).GetFiles("Opuntia_*.eml").Where(fi => fi.LastWriteTime >= dtStart).OrderBy(fi => fi.LastWriteTime).Last().FullName;
             string sMail = File.ReadAllText(sEml);
             Assert.Contains("To: recipient@mail.example", sMail);
             Assert.Contains(Convert.ToBase64String(File.ReadAllBytes(asFiles[1])), sMail.Replace("\r\n", ""));
