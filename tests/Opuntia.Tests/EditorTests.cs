@@ -171,11 +171,22 @@ namespace Opuntia.Tests
         [Fact]
         public void ExifCsvListsEachPicture()
         {
-            string sFile;
-            frmMain oMain = StartWithOnePicture(out sFile);
+            string sFile = Path.Combine(NewFolder(), "Photo.jpg");
+            Picture(Color.Gray, "Photo.jpg", Path.GetDirectoryName(sFile));
+            // An EXIF block with one field, Make = "TestCam", put in after the JPEG's start marker.
+            byte[] aMake = System.Text.Encoding.ASCII.GetBytes("TestCam\0");
+            var oExif = new MemoryStream();
+            oExif.Write(new byte[] { 0xFF, 0xE1, 0, (byte)(2 + 6 + 26 + aMake.Length) }, 0, 4);
+            oExif.Write(System.Text.Encoding.ASCII.GetBytes("Exif\0\0II*\0\x08\0\0\0\x01\0\x0F\x01\x02\0"), 0, 20);
+            oExif.Write(new byte[] { (byte)aMake.Length, 0, 0, 0, 26, 0, 0, 0, 0, 0, 0, 0 }, 0, 12);
+            oExif.Write(aMake, 0, aMake.Length);
+            byte[] aJpeg = File.ReadAllBytes(sFile);
+            File.WriteAllBytes(sFile, aJpeg.Take(2).Concat(oExif.ToArray()).Concat(aJpeg.Skip(2)).ToArray());
+            frmMain oMain = StartEditor(sFile);
             string sCsv = Path.Combine(NewFolder(), "exif.csv");
             WithDialogs(() => Call(oMain, "generateCSVFileFromEXIFDataORIG_Click", null, EventArgs.Empty), Type(sCsv));
-            Assert.Contains("photo.jpg", File.ReadAllText(sCsv));
+            Assert.Contains("Photo.jpg,TestCam", File.ReadAllText(sCsv));
+            Assert.Contains(sFile, File.ReadAllText(sCsv));
             oMain.Close();
         }
 
