@@ -3,78 +3,33 @@ using System.Drawing;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using static Opuntia.Tests.EditorHarness;
 
 namespace Opuntia.Tests
 {
-    /// <summary>
-    /// The Later list's ZIP and e-mail jobs, run from the list's menu items of the main window.
-    /// </summary>
+    [Collection("frmMain")]
     public class ZipAndMailTests
     {
-        const BindingFlags BF = BindingFlags.NonPublic | BindingFlags.Instance;
-
         /// <summary>
-        /// A private field of the window, or of Mono's FileDialog for the save dialog.
+        /// Puts b.png and a.png on the Later list (in that order), selects both and clicks the
+        /// list's menu item, answering its dialogs with sAnswer.
         /// </summary>
-        static object Field(object o, string sName)
+        static string[] RunLaterMenuItem(string sMenuItem, string sAnswer)
         {
-            Type t = (o is FileDialog) ? typeof(FileDialog) : o.GetType();
-            return t.GetField(sName, BF).GetValue(o);
-        }
-
-        /// <summary>
-        /// Opens the main window with two pictures in the Later list, all selected, then clicks the
-        /// menu item while a timer answers the save dialog (Mono's own dialog form) with sZipFile
-        /// and closes the message boxes.
-        /// </summary>
-        static string[] RunLaterMenuItem(string sMenuItem, string sZipFile)
-        {
-            string sDir = EditorHarness.NewFolder();
-            string[] asFiles = { Path.Combine(sDir, "b.png"), Path.Combine(sDir, "a.png") };
-            foreach (string sFile in asFiles)
-            {
-                using (Bitmap bmp = new Bitmap(40, 30))
-                {
-                    bmp.Save(sFile);
-                }
-            }
-            frmMain frm = new frmMain();
-            frm.Show();
+            string sDir = NewFolder();
+            string[] asFiles = { Picture(Color.Red, "b.png", sDir), Picture(Color.Blue, "a.png", sDir) };
+            frmMain frm = StartEditor();
             foreach (string sFile in asFiles)
             {
                 frm.AddToListForLaterProcessing(null, sFile);
             }
-            foreach (ListViewItem oLVI in ((ListView)Field(frm, "lstvLater")).Items)
+            foreach (ListViewItem oLVI in Find<ListView>(frm, "lstvLater").Items)
             {
                 oLVI.Selected = true;
             }
-            SaveFileDialog oSaveDlg = (SaveFileDialog)Field(frm, "saveFileDialog1");
-            Timer timerAnswer = new Timer();
-            timerAnswer.Interval = 200;
-            timerAnswer.Tick += (s, e) =>
-            {
-                if (((Form)Field(oSaveDlg, "form")).Visible)
-                {
-                    ((ComboBox)Field(oSaveDlg, "fileNameComboBox")).Text = sZipFile;
-                    ((Button)Field(oSaveDlg, "openSaveButton")).PerformClick();
-                }
-                foreach (Form oBox in Application.OpenForms.Cast<Form>().Where(oForm => oForm.GetType().Name.Contains("MessageBox")).ToList())
-                {
-                    oBox.Close();
-                }
-            };
-            timerAnswer.Start();
-            try
-            {
-                ((ToolStripItem)Field(frm, sMenuItem)).PerformClick();
-            }
-            finally
-            {
-                timerAnswer.Stop();
-            }
+            WithDialogs(() => Find<ToolStripItem>(frm, sMenuItem).PerformClick(), Type(sAnswer));
             frm.Close();
             return asFiles;
         }
@@ -82,7 +37,7 @@ namespace Opuntia.Tests
         [Fact]
         public void LaterListZipHoldsThePicturesInListOrder()
         {
-            string sZip = Path.Combine(Path.GetTempPath(), "OpuntiaZipTest_" + Guid.NewGuid().ToString("N") + ".zip");
+            string sZip = Path.Combine(NewFolder(), "later.zip");
             RunLaterMenuItem("zipItCreateOneZIPfromAllImagesToolStripMenuItem", sZip);
             using (ZipArchive zip = ZipFile.OpenRead(sZip))
             {
