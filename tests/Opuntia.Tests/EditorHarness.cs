@@ -36,6 +36,8 @@ namespace Opuntia.Tests
         {
             SetStatic("bActivatingForFirstTime", true);
             SetStatic("bConstructorFinished", false);
+            SetStatic("msApplRegistredToFULL", "");
+            frmMain.msApplRegistredTo = "";
             frmMain.mbApplClosed = false;
             frmMain oMain = new frmMain();
             if (asArgs.Length == 1 && Directory.Exists(asArgs[0]))
