@@ -290,6 +290,16 @@ namespace Opuntia
             }
         }
 
+        /// <summary>
+        /// The first showing counts as the first activation too: without a window manager
+        /// (a bare X server) the window is never activated.
+        /// </summary>
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            Form1_Activated(this, e);
+        }
+
         private void Form1_Activated(object sender, EventArgs e)
         {
             if (!bActivatingForFirstTime)
