@@ -72,5 +72,55 @@ namespace Opuntia.Tests
             Assert.NotSame(oResize, StartResize(oMain));
             oMain.Close();
         }
+
+        [Fact]
+        public void RenameToTheSameNameKeepsThePictures()
+        {
+            string sFolder = NewFolder();
+            string[] asFiles = { Picture(Color.Red, "a0001.jpg", sFolder), Picture(Color.Blue, "a0002.jpg", sFolder) };
+            frmMain oMain = StartEditor(sFolder);
+            TextBox edtF2 = Find<TextBox>(oMain, "edtF2");
+            Call(oMain, "lstvFiles_KeyDown", null, new KeyEventArgs(Keys.F2));
+            edtF2.Text = "a0001";
+            WithDialogs(() => Call(oMain, "edtF2_KeyUp", edtF2, new KeyEventArgs(Keys.Return)));
+            Call(oMain, "addAllImagesToListForLaterProcessingToolStripMenuItem_Click", null, EventArgs.Empty);
+            Call(oMain, "lstvLater_KeyDown", null, new KeyEventArgs(Keys.F3));
+            edtF2.Text = "a";
+            WithDialogs(() => Call(oMain, "edtF2_KeyUp", edtF2, new KeyEventArgs(Keys.Return)));
+            Assert.Equal(asFiles, Directory.GetFiles(sFolder).OrderBy(s => s));
+            oMain.Close();
+        }
+
+        [Fact]
+        public void SavingTheLaterListIntoItsOwnFolderKeepsThePictures()
+        {
+            string sFile = Picture(Color.Red, "a.jpg");
+            long lSize = new FileInfo(sFile).Length;
+            frmMain oMain = StartEditor(Path.GetDirectoryName(sFile));
+            Call(oMain, "addAllImagesToListForLaterProcessingToolStripMenuItem_Click", null, EventArgs.Empty);
+            SetStatic("msLastPathLaterCopy", Path.GetDirectoryName(sFile));
+            var asSeen = WithDialogs(() => Call(oMain, "saveToolStripLaterSaveToFolderALL_Click", null, EventArgs.Empty));
+            Assert.Contains(asSeen, s => s.Contains("Copying successfully finished!"));
+            Assert.Equal(lSize, new FileInfo(sFile).Length);
+            oMain.Close();
+        }
+
+        [Fact]
+        public void ExifCsvReadsThePicturesByTheirOwnNames()
+        {
+            string sFile = Picture(Color.Red, "pic.jpg");
+            // An EXIF block with Make = "Cam", put right after the JPEG's start marker.
+            byte[] abExif = { 0xFF, 0xE1, 0, 0x22, (byte)'E', (byte)'x', (byte)'i', (byte)'f', 0, 0, (byte)'I', (byte)'I', 0x2A, 0, 8, 0, 0, 0, 1, 0, 0x0F, 1, 2, 0, 4, 0, 0, 0, (byte)'C', (byte)'a', (byte)'m', 0, 0, 0, 0, 0 };
+            byte[] abJpg = File.ReadAllBytes(sFile);
+            File.WriteAllBytes(sFile, abJpg.Take(2).Concat(abExif).Concat(abJpg.Skip(2)).ToArray());
+            string sCsv = Path.Combine(NewFolder(), "exif.csv");
+            frmMain oMain = StartEditor(Path.GetDirectoryName(sFile));
+            Find<SaveFileDialog>(oMain, "saveFileDialog1").FileName = sCsv;
+            WithDialogs(() => Call(oMain, "generateCSVFileFromEXIFDataORIG_Click", null, EventArgs.Empty));
+            string[] asLines = File.ReadAllLines(sCsv);
+            Assert.StartsWith("pic.jpg,Cam,", asLines[1]);
+            Assert.EndsWith("," + sFile, asLines[1]);
+            oMain.Close();
+        }
     }
 }
