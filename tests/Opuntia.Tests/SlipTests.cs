@@ -122,5 +122,21 @@ namespace Opuntia.Tests
             Assert.EndsWith("," + sFile, asLines[1]);
             oMain.Close();
         }
+
+        [Fact]
+        public void ChoosingEnglishAfterAnotherLanguageTakesEnglishNameAndCode()
+        {
+            string sLng = Path.Combine(Path.GetDirectoryName(typeof(frmMain).Assembly.Location), "DE - Deutsch.lng");
+            File.WriteAllText(sLng, "");
+            frmMain oMain = StartEditor();
+            ComboBox cmbLang = Find<ComboBox>(oMain, "cmbLang");
+            cmbLang.SelectedItem = "DE - Deutsch";
+            File.Delete(sLng);
+            cmbLang.SelectedItem = "EN - English";
+            object oLang = typeof(frmMain).Assembly.GetType("Opuntia.LangManager").GetMethod("GetInstance").Invoke(null, null);
+            Assert.Equal("EN - English", Call(oLang, "GetCurrentLanguageFull"));
+            Assert.Equal("EN", Call(oLang, "GetCurrentLanguageTwoLetterISO"));
+            oMain.Close();
+        }
     }
 }
