@@ -522,9 +522,6 @@ namespace OpuntiaWebGen
             bool bStatusOK = true;
             try
             {
-                // miPageCounter is reset here to 0, so every macro expanded on this page receives
-                // 0 for it, whatever value the caller set.
-                this.miPageCounter = 0;
                 if (iPageNumberCurrent == 1)
                 {
                     sFileNameHTML = System.IO.Path.Combine(sFolderName, "index.htm");
@@ -932,18 +929,17 @@ namespace OpuntiaWebGen
             else if (iBoxContains == 2)
             {
                 string sExifDataOnly = frmMain.ReplaceForbiddenCharsToHtmlFormat(frmMain.GetExifData(plvi.sFileNameWithFullPath));
-                // Long EXIF text is broken into two lines. With 130 characters, 0..119 go before
-                // <br /> and 121..129 after it, so character 120 is dropped. Strings of 121 or 122
-                // characters are left unbroken.
+                // Long EXIF text is broken into two lines after its first 120 characters. Strings
+                // of 121 or 122 characters are left unbroken.
                 if (sExifDataOnly.Length > 122)
-                    sExifDataOnly = sExifDataOnly.Substring(0, 120) + "<br />" + sExifDataOnly.Substring(121);
+                    sExifDataOnly = sExifDataOnly.Substring(0, 120) + "<br />" + sExifDataOnly.Substring(120);
                 writer.WriteLine("  <tr><td colspan=\"" + iNumColumns + "\" style=\"background-color:" + frmMain.GetColorHtml(colorBoxContains) + "\" align=\"center\" valign=\"top\">" + sExifDataOnly + "</td></tr>");
             }
             else if (iBoxContains == 3)
             {
                 string sExifAndFileNameData = frmMain.ReplaceForbiddenCharsToHtmlFormat(frmMain.GetExifData(plvi.sFileNameWithFullPath));
                 if (sExifAndFileNameData.Length > 122)
-                    sExifAndFileNameData = sExifAndFileNameData.Substring(0, 120) + "<br />" + sExifAndFileNameData.Substring(121);
+                    sExifAndFileNameData = sExifAndFileNameData.Substring(0, 120) + "<br />" + sExifAndFileNameData.Substring(120);
                 writer.WriteLine("  <tr><td colspan=\"" + iNumColumns + "\" style=\"background-color:" + frmMain.GetColorHtml(colorBoxContains) + "\" align=\"center\" valign=\"top\">" + Path.GetFileName(plvi.sFileNameWithFullPath) + "<br />" + sExifAndFileNameData + "</td></tr>");
             }
             else if (iBoxContains == 4)
@@ -971,7 +967,7 @@ namespace OpuntiaWebGen
                 this.GenerateWebPages_ThumbnailsRow(plvi, writer, iNumColumns, colorBoxContains, iPageNumberCurrent, iNumPagesTotal);
                 string sExif = frmMain.ReplaceForbiddenCharsToHtmlFormat(frmMain.GetExifData(plvi.sFileNameWithFullPath));
                 if (sExif.Length > 122)
-                    sExif = sExif.Substring(0, 120) + "<br />" + sExif.Substring(121);
+                    sExif = sExif.Substring(0, 120) + "<br />" + sExif.Substring(120);
                 writer.WriteLine("  <tr><td colspan=\"" + iNumColumns + "\" style=\"background-color:" + frmMain.GetColorHtml(colorBoxContains) + "\" align=\"center\" valign=\"top\">" + sExif + "</td></tr>");
             }
             else if (iBoxContains == 8)
@@ -979,7 +975,7 @@ namespace OpuntiaWebGen
                 this.GenerateWebPages_ThumbnailsRow(plvi, writer, iNumColumns, colorBoxContains, iPageNumberCurrent, iNumPagesTotal);
                 string sExifAndFileNameData = frmMain.ReplaceForbiddenCharsToHtmlFormat(frmMain.GetExifData(plvi.sFileNameWithFullPath));
                 if (sExifAndFileNameData.Length > 122)
-                    sExifAndFileNameData = sExifAndFileNameData.Substring(0, 120) + "<br />" + sExifAndFileNameData.Substring(121);
+                    sExifAndFileNameData = sExifAndFileNameData.Substring(0, 120) + "<br />" + sExifAndFileNameData.Substring(120);
                 writer.WriteLine("  <tr><td colspan=\"" + iNumColumns + "\" style=\"background-color:" + frmMain.GetColorHtml(colorBoxContains) + "\" align=\"center\" valign=\"top\">" + Path.GetFileName(plvi.sFileNameWithFullPath) + "<br />" + sExifAndFileNameData + "</td></tr>");
             }
             else if (iBoxContains == 9)
@@ -988,10 +984,7 @@ namespace OpuntiaWebGen
                 string sInfoText = frmMain.SubstituteMacros(plvi.sPictureInfoText, plvi.sFileNameWithFullPath, this.miGalleryCouter, this.miPageCounter, plvi.sPictureInfoText);
                 if (sInfoText.Length < 1 && this.chkWritePictureInfoText.Checked)
                 {
-                    // Unlike case 4, the substitute text here gets the picture's folder as its
-                    // path argument, not the full file name, so macros in it can expand
-                    // differently between these cases.
-                    sInfoText = frmMain.SubstituteMacros(this.edtSubstituteInfoText.Text, Path.GetDirectoryName(plvi.sFileNameWithFullPath), this.miGalleryCouter, this.miPageCounter, plvi.sPictureInfoText);
+                    sInfoText = frmMain.SubstituteMacros(this.edtSubstituteInfoText.Text, plvi.sFileNameWithFullPath, this.miGalleryCouter, this.miPageCounter, plvi.sPictureInfoText);
                 }
                 writer.WriteLine("  <tr><td colspan=\"" + iNumColumns + "\" style=\"background-color:" + frmMain.GetColorHtml(colorBoxContains) + "\" align=\"center\" valign=\"top\">" + sInfoText + "</td></tr>");
             }
@@ -1004,7 +997,7 @@ namespace OpuntiaWebGen
             {
                 string sExif = frmMain.ReplaceForbiddenCharsToHtmlFormat(frmMain.GetExifData(plvi.sFileNameWithFullPath));
                 if (sExif.Length > 122)
-                    sExif = sExif.Substring(0, 120) + "<br />" + sExif.Substring(121);
+                    sExif = sExif.Substring(0, 120) + "<br />" + sExif.Substring(120);
                 writer.WriteLine("  <tr><td colspan=\"" + iNumColumns + "\" style=\"background-color:" + frmMain.GetColorHtml(colorBoxContains) + "\" align=\"center\" valign=\"top\">" + sExif + "</td></tr>");
                 this.GenerateWebPages_ThumbnailsRow(plvi, writer, iNumColumns, colorBoxContains, iPageNumberCurrent, iNumPagesTotal);
             }
@@ -1012,7 +1005,7 @@ namespace OpuntiaWebGen
             {
                 string sExifAndFileNameData = frmMain.ReplaceForbiddenCharsToHtmlFormat(frmMain.GetExifData(plvi.sFileNameWithFullPath));
                 if (sExifAndFileNameData.Length > 122)
-                    sExifAndFileNameData = sExifAndFileNameData.Substring(0, 120) + "<br />" + sExifAndFileNameData.Substring(121);
+                    sExifAndFileNameData = sExifAndFileNameData.Substring(0, 120) + "<br />" + sExifAndFileNameData.Substring(120);
                 writer.WriteLine("  <tr><td colspan=\"" + iNumColumns + "\" style=\"background-color:" + frmMain.GetColorHtml(colorBoxContains) + "\" align=\"center\" valign=\"top\">" + Path.GetFileName(plvi.sFileNameWithFullPath) + "<br />" + sExifAndFileNameData + "</td></tr>");
                 this.GenerateWebPages_ThumbnailsRow(plvi, writer, iNumColumns, colorBoxContains, iPageNumberCurrent, iNumPagesTotal);
             }
@@ -1021,7 +1014,7 @@ namespace OpuntiaWebGen
                 string sInfoText = frmMain.SubstituteMacros(plvi.sPictureInfoText, plvi.sFileNameWithFullPath, this.miGalleryCouter, this.miPageCounter, plvi.sPictureInfoText);
                 if (sInfoText.Length < 1 && this.chkWritePictureInfoText.Checked)
                 {
-                    sInfoText = frmMain.SubstituteMacros(this.edtSubstituteInfoText.Text, Path.GetDirectoryName(plvi.sFileNameWithFullPath), this.miGalleryCouter, this.miPageCounter, plvi.sPictureInfoText);
+                    sInfoText = frmMain.SubstituteMacros(this.edtSubstituteInfoText.Text, plvi.sFileNameWithFullPath, this.miGalleryCouter, this.miPageCounter, plvi.sPictureInfoText);
                 }
                 writer.WriteLine("  <tr><td colspan=\"" + iNumColumns + "\" style=\"background-color:" + frmMain.GetColorHtml(colorBoxContains) + "\" align=\"center\" valign=\"top\">" + sInfoText + "</td></tr>");
                 this.GenerateWebPages_ThumbnailsRow(plvi, writer, iNumColumns, colorBoxContains, iPageNumberCurrent, iNumPagesTotal);
@@ -1032,7 +1025,7 @@ namespace OpuntiaWebGen
                 string sInfoText = frmMain.SubstituteMacros(plvi.sPictureInfoText, plvi.sFileNameWithFullPath, this.miGalleryCouter, this.miPageCounter, plvi.sPictureInfoText);
                 if (sInfoText.Length < 1 && this.chkWritePictureInfoText.Checked)
                 {
-                    sInfoText = frmMain.SubstituteMacros(this.edtSubstituteInfoText.Text, Path.GetDirectoryName(plvi.sFileNameWithFullPath), this.miGalleryCouter, this.miPageCounter, plvi.sPictureInfoText);
+                    sInfoText = frmMain.SubstituteMacros(this.edtSubstituteInfoText.Text, plvi.sFileNameWithFullPath, this.miGalleryCouter, this.miPageCounter, plvi.sPictureInfoText);
                 }
                 writer.WriteLine("  <tr><td colspan=\"" + iNumColumns + "\" style=\"background-color:" + frmMain.GetColorHtml(colorBoxContains) + "\" align=\"center\" valign=\"top\">" + sInfoText + "</td></tr>");
             }
@@ -1040,12 +1033,12 @@ namespace OpuntiaWebGen
             {
                 string sExif = frmMain.ReplaceForbiddenCharsToHtmlFormat(frmMain.GetExifData(plvi.sFileNameWithFullPath));
                 if (sExif.Length > 122)
-                    sExif = sExif.Substring(0, 120) + "<br />" + sExif.Substring(121);
+                    sExif = sExif.Substring(0, 120) + "<br />" + sExif.Substring(120);
                 writer.WriteLine("  <tr><td colspan=\"" + iNumColumns + "\" style=\"background-color:" + frmMain.GetColorHtml(colorBoxContains) + "\" align=\"center\" valign=\"top\">" + sExif + "</td></tr>");
                 string sInfoText = frmMain.SubstituteMacros(plvi.sPictureInfoText, plvi.sFileNameWithFullPath, this.miGalleryCouter, this.miPageCounter, plvi.sPictureInfoText);
                 if (sInfoText.Length < 1 && this.chkWritePictureInfoText.Checked)
                 {
-                    sInfoText = frmMain.SubstituteMacros(this.edtSubstituteInfoText.Text, Path.GetDirectoryName(plvi.sFileNameWithFullPath), this.miGalleryCouter, this.miPageCounter, plvi.sPictureInfoText);
+                    sInfoText = frmMain.SubstituteMacros(this.edtSubstituteInfoText.Text, plvi.sFileNameWithFullPath, this.miGalleryCouter, this.miPageCounter, plvi.sPictureInfoText);
                 }
                 writer.WriteLine("  <tr><td colspan=\"" + iNumColumns + "\" style=\"background-color:" + frmMain.GetColorHtml(colorBoxContains) + "\" align=\"center\" valign=\"top\">" + sInfoText + "</td></tr>");
             }
@@ -1053,12 +1046,12 @@ namespace OpuntiaWebGen
             {
                 string sExifAndFileNameData = frmMain.ReplaceForbiddenCharsToHtmlFormat(frmMain.GetExifData(plvi.sFileNameWithFullPath));
                 if (sExifAndFileNameData.Length > 122)
-                    sExifAndFileNameData = sExifAndFileNameData.Substring(0, 120) + "<br />" + sExifAndFileNameData.Substring(121);
+                    sExifAndFileNameData = sExifAndFileNameData.Substring(0, 120) + "<br />" + sExifAndFileNameData.Substring(120);
                 writer.WriteLine("  <tr><td colspan=\"" + iNumColumns + "\" style=\"background-color:" + frmMain.GetColorHtml(colorBoxContains) + "\" align=\"center\" valign=\"top\">" + Path.GetFileName(plvi.sFileNameWithFullPath) + "<br />" + sExifAndFileNameData + "</td></tr>");
                 string sInfoText = frmMain.SubstituteMacros(plvi.sPictureInfoText, plvi.sFileNameWithFullPath, this.miGalleryCouter, this.miPageCounter, plvi.sPictureInfoText);
                 if (sInfoText.Length < 1 && this.chkWritePictureInfoText.Checked)
                 {
-                    sInfoText = frmMain.SubstituteMacros(this.edtSubstituteInfoText.Text, Path.GetDirectoryName(plvi.sFileNameWithFullPath), this.miGalleryCouter, this.miPageCounter, plvi.sPictureInfoText);
+                    sInfoText = frmMain.SubstituteMacros(this.edtSubstituteInfoText.Text, plvi.sFileNameWithFullPath, this.miGalleryCouter, this.miPageCounter, plvi.sPictureInfoText);
                 }
                 writer.WriteLine("  <tr><td colspan=\"" + iNumColumns + "\" style=\"background-color:" + frmMain.GetColorHtml(colorBoxContains) + "\" align=\"center\" valign=\"top\">" + sInfoText + "</td></tr>");
             }

@@ -1311,15 +1311,15 @@ namespace OpuntiaWebGen
             { // EXIF data only
                 string sExifData = frmMain.ReplaceForbiddenCharsToHtmlFormat(frmMain.GetExifData(plvi.sFileNameWithFullPath));
                 // Same break rule as on the single-picture page: over 122 characters, a break goes
-                // after the first 120, replacing the character at index 120.
+                // after the first 120.
                 if (sExifData.Length > 122)
-                    sExifData = sExifData.Substring(0, 120) + "<br />" + sExifData.Substring(121);
+                    sExifData = sExifData.Substring(0, 120) + "<br />" + sExifData.Substring(120);
                 sContains = sExifData;
             } else if (iSelIndex == 3)
             { // File name and EXIF
                 string sExifData = frmMain.ReplaceForbiddenCharsToHtmlFormat(frmMain.GetExifData(plvi.sFileNameWithFullPath));
                 if (sExifData.Length > 122)
-                    sExifData = sExifData.Substring(0, 120) + "<br />" + sExifData.Substring(121);
+                    sExifData = sExifData.Substring(0, 120) + "<br />" + sExifData.Substring(120);
                 sContains = System.IO.Path.GetFileName(plvi.sFileNameWithFullPath) + "<br />" + sExifData;
             } else if (iSelIndex == 4)
             { // Info text of each picture
@@ -1696,11 +1696,9 @@ namespace OpuntiaWebGen
                         {
                             ixStadium = 6;
                             string sHeadAlign = "left";
-                            // The heading here takes its alignment from the note-under-head combo
-                            // of the list pages, not from the heading combo.
-                            if (cmbTextUnderHeadAlign.SelectedIndex == 1)
+                            if (cmgPageHeadAlign.SelectedIndex == 1)
                                 sHeadAlign = "center";
-                            else if (cmbTextUnderHeadAlign.SelectedIndex == 2)
+                            else if (cmgPageHeadAlign.SelectedIndex == 2)
                                 sHeadAlign = "right";
 
                             ixStadium = 7;
@@ -1828,10 +1826,9 @@ namespace OpuntiaWebGen
             if ((iSelectedIndex == 2) || (iSelectedIndex == 3))
             {
                 sExifData = frmMain.ReplaceForbiddenCharsToHtmlFormat(frmMain.GetExifData(sFileNameWithPathOriginalJPG));
-                // Text longer than 122 characters gets a break after 120. The character at index
-                // 120 is replaced by the break.
+                // Text longer than 122 characters gets a break after 120.
                 if (sExifData.Length > 122)
-                    sExifData = sExifData.Substring(0, 120) + "<br />" + sExifData.Substring(121);
+                    sExifData = sExifData.Substring(0, 120) + "<br />" + sExifData.Substring(120);
             }
 
             if (iSelectedIndex == 1)

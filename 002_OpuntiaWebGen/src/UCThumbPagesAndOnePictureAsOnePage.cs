@@ -1077,10 +1077,10 @@ namespace OpuntiaWebGen
                 else if (sItemToWrite.Length > 25)
                 {
                     // Text longer than 25 characters becomes two lines: the first 20 characters,
-                    // then the text after character 21 (character 21 is dropped). The second line
-                    // is cut to 20 characters plus "..." if it is longer than 21.
+                    // then the rest. The second line is cut to 20 characters plus "..." if it is
+                    // longer than 21.
                     string sPomoc = sItemToWrite.Substring(0, 20);
-                    string sKon = sItemToWrite.Substring(21);
+                    string sKon = sItemToWrite.Substring(20);
                     if (sKon.Length > 21)
                         sKon = sKon.Substring(0, 20) + "...";
                     sItemToWrite = sPomoc + "<br />" + sKon;
@@ -1118,6 +1118,9 @@ namespace OpuntiaWebGen
                 string fullFileNameHTML = System.IO.Path.Combine(sFolderName, "pict" + iPageNumberCurrent.ToString("D4") + ".htm");    // d:\xx\my_example\pict0015.htm
                 string fullFileNameJPEG = System.IO.Path.Combine(sFolderName, "pict" + iPageNumberCurrent.ToString("D4") + ".jpg");
                 PictureListViewItem plvi = (PictureListViewItem)lstv.Tag;
+                // Macros on this page get the counters the picture had in the thumbnail pass.
+                miGalleryCouter = iPageNumberCurrent;
+                miPageCounter = (iPageNumberCurrent - 1) % miNumThumbsOnPage + 1;
 
                 // Resize and save one picture
                 frmMain.GetInstance().SetInfoText(LangManager.GetInstance().GetText("Generating") + " [" + System.IO.Path.GetFileName(plvi.sFileNameWithFullPath) + "] -> [" + System.IO.Path.GetFileName(fullFileNameJPEG) + "]");
@@ -1147,8 +1150,6 @@ namespace OpuntiaWebGen
                     {
 
                         iStadium = 3;
-                        // Macros on dedicated pages receive the gallery and page counters as the
-                        // thumbnail pass left them.
                         frmMain.WriteHtmlFileHeader(writer, frmMain.SubstituteMacros(edtPageHeadText.Text.Trim(), System.IO.Path.GetDirectoryName(plvi.sFileNameWithFullPath), miGalleryCouter, miPageCounter, plvi.sPictureInfoText));
                         iStadium = 4;
                         writer.WriteLine("<body style=\"background-color:" + frmMain.GetColorHtml(btnColorDedicatedPages.BackColor) + "\">");
@@ -1260,10 +1261,9 @@ namespace OpuntiaWebGen
             if ((iSelectedIndex == 2) || (iSelectedIndex == 3))
             {
                 sExif = frmMain.ReplaceForbiddenCharsToHtmlFormat(frmMain.GetExifData(plvi.sFileNameWithFullPath));
-                // EXIF longer than 122 characters is broken after 120 characters, and the 121st
-                // character is dropped.
+                // EXIF longer than 122 characters is broken after 120 characters.
                 if ((sExif.Length > 122))
-                    sExif = sExif.Substring(0, miThumbWightHeight) + "<br />" + sExif.Substring(121);
+                    sExif = sExif.Substring(0, 120) + "<br />" + sExif.Substring(120);
             }
 
             if (iSelectedIndex == 1)
