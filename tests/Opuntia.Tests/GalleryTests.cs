@@ -107,8 +107,9 @@ namespace Opuntia.Tests
             WebGen frm = Start(3);
             Find<ComboBox>(frm, "cmgPageHeadAlign").SelectedIndex = 2;
             Find<ComboBox>(frm, "cmbTextUnderHeadAlign").SelectedIndex = 0;
+            Find<ComboBox>(frm, "cmbClickOnThumbAction").SelectedIndex = 2;
             var dictPages = Generate(frm);
-            Assert.True(dictPages.Count > 2, string.Join(",", dictPages.Keys));
+            Assert.Equal(4, dictPages.Count);
             Assert.All(dictPages.Values.Where(s => s.Contains("<h1")), s => Assert.Contains("<h1 style=\"text-align:right;", s));
         }
 
