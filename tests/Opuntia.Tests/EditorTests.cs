@@ -18,7 +18,9 @@ namespace Opuntia.Tests
             Picture(Color.Red, "a.jpg", sFolder);
             Picture(Color.Green, "b.png", sFolder);
             File.WriteAllText(Path.Combine(sFolder, "notes.txt"), "no picture");
-            frmMain oMain = StartEditor(sFolder);
+            frmMain oMain = StartEditor();
+            SetStatic("msLastPath", sFolder);
+            WithDialogs(() => Find<Button>(oMain, "btnOpenFolder").PerformClick());
             ListView lstvFiles = Find<ListView>(oMain, "lstvFiles");
             Assert.Equal(new[] { "a.jpg", "b.png" }, lstvFiles.Items.Cast<ListViewItem>().Select(i => i.Text));
             Assert.Equal(2, lstvFiles.LargeImageList.Images.Count);
@@ -238,6 +240,44 @@ namespace Opuntia.Tests
             Assert.Equal("DE - Deutsch", frmMain.ReadFromRegisterySTRING("Language"));
             cmbLang.SelectedItem = "EN - English";
             Assert.Equal("Open folder ...", btnOpenFolder.Text);
+            oMain.Close();
+        }
+    
+        [Fact]
+        public void DraggingALaterItemOntoAnotherMovesItThere()
+        {
+            string[] asFiles;
+            frmMain oMain = StartWithLaterList(out asFiles);
+            ListView lstvLater = Find<ListView>(oMain, "lstvLater");
+            var asBefore = lstvLater.Items.Cast<ListViewItem>().Select(i => i.Tag).ToArray();
+            lstvLater.SelectedItems.Clear();
+            lstvLater.Items[2].Selected = true;
+            Point oTarget = lstvLater.PointToScreen(lstvLater.Items[0].Bounds.Location + new Size(5, 5));
+            Call(lstvLater, "OnDragDrop", new DragEventArgs(new DataObject("OpuntiaListViewExReorder", lstvLater), 0, oTarget.X, oTarget.Y, DragDropEffects.Move, DragDropEffects.Move));
+            Assert.Equal(new[] { asBefore[2], asBefore[0], asBefore[1] }, lstvLater.Items.Cast<ListViewItem>().Select(i => i.Tag));
+            oMain.Close();
+        }
+
+        [Fact]
+        public void TheUpdateCheckTellsOfANewerVersion()
+        {
+            var oServer = new System.Net.HttpListener();
+            oServer.Prefixes.Add("http://127.0.0.1:8741/");
+            oServer.Start();
+            oServer.BeginGetContext(r =>
+            {
+                var oContext = oServer.EndGetContext(r);
+                byte[] aBody = File.ReadAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "stubs", "version.txt"));
+                oContext.Response.OutputStream.Write(aBody, 0, aBody.Length);
+                oContext.Response.Close();
+            }, null);
+            string sWeb = frmMain.msOpuntiaWeb;
+            frmMain.msOpuntiaWeb = "http://127.0.0.1:8741/";
+            frmMain oMain = StartEditor();
+            Call(oMain, "timerCheckUpdate_Tick", null, EventArgs.Empty);
+            frmMain.msOpuntiaWeb = sWeb;
+            oServer.Stop();
+            Assert.Contains("2020-01-15", Find<TextBox>(oMain, "txtInfoBottom").Text);
             oMain.Close();
         }
     }
