@@ -155,16 +155,12 @@ namespace Opuntia
 					return;
 				}
 				iStadium = 5;
-				string sTempFilePath = Path.GetTempPath();
-				if (sTempFilePath.EndsWith("\\") == false && sTempFilePath.EndsWith("/") == false) {
-					sTempFilePath += "\\";
-				}
-				sTempFilePath += "Opuntia\\";
+				string sTempFilePath = Path.Combine(Path.GetTempPath(), "Opuntia");
 				if (Directory.Exists(sTempFilePath) == false) {
 					Directory.CreateDirectory(sTempFilePath);
 				}
 				iStadium = 8;
-				sTempFilePath += "Opuntia-webgen";
+				sTempFilePath = Path.Combine(sTempFilePath, "Opuntia-webgen");
 				string sTempFilePathOrigBase = sTempFilePath;
 				int iTimeoutSeconds = 0;
 				do {
