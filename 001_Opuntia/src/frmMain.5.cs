@@ -155,16 +155,12 @@ namespace Opuntia
 					return;
 				}
 				iStadium = 5;
-				string sTempFilePath = Path.GetTempPath();
-				if (sTempFilePath.EndsWith("\\") == false && sTempFilePath.EndsWith("/") == false) {
-					sTempFilePath += "\\";
-				}
-				sTempFilePath += "Opuntia\\";
+				string sTempFilePath = Path.Combine(Path.GetTempPath(), "Opuntia");
 				if (Directory.Exists(sTempFilePath) == false) {
 					Directory.CreateDirectory(sTempFilePath);
 				}
 				iStadium = 8;
-				sTempFilePath += "Opuntia-webgen";
+				sTempFilePath = Path.Combine(sTempFilePath, "Opuntia-webgen");
 				string sTempFilePathOrigBase = sTempFilePath;
 				int iTimeoutSeconds = 0;
 				do {
@@ -596,7 +592,7 @@ namespace Opuntia
 				int iRefresh = 100;
 				// The loop pumps messages so the timed dialog can close itself. The counter only
 				// caps how long this form keeps waiting for it.
-				int iTimeOut_100msec = (iTimeOutInSeconds + 2) * 1000 * (1000 / iRefresh);
+				int iTimeOut_100msec = (iTimeOutInSeconds + 2) * (1000 / iRefresh);
 				int iCommon = 0;
 				while (oShowMsg.Visible) {
 					System.Threading.Thread.Sleep(iRefresh);
@@ -739,9 +735,7 @@ namespace Opuntia
 								}
 								iCntr++;
 								iStadium = 14;
-								// The path is upper-cased here, so both the File and Path columns
-								// hold upper-case names.
-								string sF1 = ((string)oLVI.Tag).ToUpper();
+								string sF1 = (string)oLVI.Tag;
 								iStadium = 15;
 								string sRecord = GetExifData(sF1, false, false, true);
 								// Files that yield an empty EXIF record are left out of the CSV.

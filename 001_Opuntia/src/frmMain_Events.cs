@@ -27,7 +27,7 @@ namespace Opuntia
         /// </summary>
         public string ApplPath
         {
-            get { return Path.GetDirectoryName(typeof(frmMain).Assembly.Location); }
+            get { return AppDomain.CurrentDomain.BaseDirectory; }
         }
 
         /// <summary>
@@ -290,6 +290,16 @@ namespace Opuntia
             }
         }
 
+        /// <summary>
+        /// The first showing counts as the first activation too: without a window manager
+        /// (a bare X server) the window is never activated.
+        /// </summary>
+        protected override void OnShown(EventArgs e)
+        {
+            base.OnShown(e);
+            Form1_Activated(this, e);
+        }
+
         private void Form1_Activated(object sender, EventArgs e)
         {
             if (!bActivatingForFirstTime)
@@ -366,7 +376,7 @@ namespace Opuntia
             {
                 WriteToRegisterySTRING("FavoriteFolder" + (i + 1), msFavoritesPath[i].Length > 0 ? maFavoritesCount[i] + "*" + msFavoritesPath[i] : "");
             }
-            foreach (string sTempFile in asTempFileNames)
+            foreach (string sTempFile in asTempFileNames.FindAll(s => s.StartsWith(Path.GetTempPath())))
             {
                 try
                 {
@@ -505,7 +515,7 @@ namespace Opuntia
 
         private void cmbLang_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (!LangManager.GetInstance().LoadLanguageFile(cmbLang.SelectedIndex))
+            if (cmbLang.SelectedIndex < 0 || !LangManager.GetInstance().LoadLanguageFile(cmbLang.SelectedIndex))
             {
                 return;
             }
