@@ -80,6 +80,7 @@ namespace OpuntiaWebGen
             lstvFiles.FullRowSelect = true;
             lstvFiles.HideSelection = false;
             lstvFiles.AllowRowReorder = true;
+            lstvFiles.AllowDrop = true;
             lstvFiles.Dock = DockStyle.Fill;
             lstvFiles.Columns.Add("", 180);
             lstvFiles.Columns.Add("", 50);

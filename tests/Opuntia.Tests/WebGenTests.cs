@@ -25,10 +25,7 @@ namespace Opuntia.Tests
             string[] asPictures = { "one.jpg", "two.jpg", "three.png" };
             for (int i = 0; i < 3; i++)
             {
-                using (Bitmap bmp = new Bitmap(60 + 20 * i, 40))
-                {
-                    bmp.Save(Path.Combine(msDir, asPictures[i]), i == 2 ? System.Drawing.Imaging.ImageFormat.Png : System.Drawing.Imaging.ImageFormat.Jpeg);
-                }
+                EditorHarness.Picture(Color.Red, asPictures[i], msDir, 60 + 20 * i, 40);
             }
             string sOpu = Path.Combine(msDir, sName);
             File.WriteAllText(sOpu, "Version 1\nLang EN - English\nUser Tester\nDateTime 2024-01-01  10:00:00\n\n"
@@ -99,7 +96,7 @@ namespace Opuntia.Tests
         }
 
         [Fact]
-        public void PicturesAddRemoveCaptionRotation()
+        public void PicturesAddRemoveReorderCaptionRotation()
         {
             WebGen frm = Start(WriteOpu("pict.opu", ""));
             ListView lstv = Find<ListView>(frm, "lstvFiles");
@@ -111,6 +108,10 @@ namespace Opuntia.Tests
             lstv.Items[0].Selected = true;
             Find<Button>(frm, "Remove pictures").PerformClick();
             Assert.Equal(new[] { "two.jpg", "three.png" }, lstv.Items.Cast<ListViewItem>().Select(i => i.Text));
+            lstv.Items[1].Selected = true;
+            Point oTarget = lstv.PointToScreen(lstv.Items[0].Bounds.Location + new Size(5, 5));
+            EditorHarness.Call(lstv, "OnDragDrop", new DragEventArgs(new DataObject("OpuntiaListViewExReorder", lstv), 0, oTarget.X, oTarget.Y, DragDropEffects.Move, DragDropEffects.Move));
+            Assert.Equal(new[] { "three.png", "two.jpg" }, lstv.Items.Cast<ListViewItem>().Select(i => i.Text));
             frm.Close();
         }
 
