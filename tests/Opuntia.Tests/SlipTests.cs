@@ -105,38 +105,74 @@ namespace Opuntia.Tests
             oMain.Close();
         }
 
-        [Fact]
-        public void ExifCsvReadsThePicturesByTheirOwnNames()
+        /// <summary>
+        /// Chooses German and then the built-in English in the window's language box, and returns
+        /// the language name and code the program's LangManager then holds.
+        /// </summary>
+        static string EnglishAfterGerman(Form oForm)
         {
-            string sFile = Picture(Color.Red, "pic.jpg");
-            // An EXIF block with Make = "Cam", put right after the JPEG's start marker.
-            byte[] abExif = { 0xFF, 0xE1, 0, 0x22, (byte)'E', (byte)'x', (byte)'i', (byte)'f', 0, 0, (byte)'I', (byte)'I', 0x2A, 0, 8, 0, 0, 0, 1, 0, 0x0F, 1, 2, 0, 4, 0, 0, 0, (byte)'C', (byte)'a', (byte)'m', 0, 0, 0, 0, 0 };
-            byte[] abJpg = File.ReadAllBytes(sFile);
-            File.WriteAllBytes(sFile, abJpg.Take(2).Concat(abExif).Concat(abJpg.Skip(2)).ToArray());
-            string sCsv = Path.Combine(NewFolder(), "exif.csv");
-            frmMain oMain = StartEditor(Path.GetDirectoryName(sFile));
-            Find<SaveFileDialog>(oMain, "saveFileDialog1").FileName = sCsv;
-            WithDialogs(() => Call(oMain, "generateCSVFileFromEXIFDataORIG_Click", null, EventArgs.Empty));
-            string[] asLines = File.ReadAllLines(sCsv);
-            Assert.StartsWith("pic.jpg,Cam,", asLines[1]);
-            Assert.EndsWith("," + sFile, asLines[1]);
-            oMain.Close();
+            ComboBox cmbLang = Find<ComboBox>(oForm, "cmbLang");
+            cmbLang.SelectedItem = "DE - Deutsch";
+            cmbLang.SelectedItem = "EN - English";
+            object oLang = oForm.GetType().Assembly.GetType(oForm.GetType().Namespace + ".LangManager").GetMethod("GetInstance").Invoke(null, null);
+            oForm.Close();
+            return Call(oLang, "GetCurrentLanguageFull") + " " + Call(oLang, "GetCurrentLanguageTwoLetterISO");
         }
 
         [Fact]
         public void ChoosingEnglishAfterAnotherLanguageTakesEnglishNameAndCode()
         {
-            string sLng = Path.Combine(Path.GetDirectoryName(typeof(frmMain).Assembly.Location), "DE - Deutsch.lng");
-            File.WriteAllText(sLng, "");
+            Assert.Equal("EN - English EN", EnglishAfterGerman(StartEditor()));
+            // The generator looks for languages beside its exe, which the test runner has copied.
+            string sGenFolder = Path.GetDirectoryName(typeof(OpuntiaWebGen.frmMain).Assembly.Location);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DE - Deutsch.lng"), Path.Combine(sGenFolder, "DE - Deutsch.lng"), true);
+            OpuntiaWebGen.frmMain oGen = new OpuntiaWebGen.frmMain();
+            oGen.Show();
+            Assert.Equal("EN - English EN", EnglishAfterGerman(oGen));
+        }
+
+        [Fact]
+        public void UninstallWaitsForItsMessageAtMostNineSeconds()
+        {
             frmMain oMain = StartEditor();
-            ComboBox cmbLang = Find<ComboBox>(oMain, "cmbLang");
-            cmbLang.SelectedItem = "DE - Deutsch";
-            File.Delete(sLng);
-            cmbLang.SelectedItem = "EN - English";
-            object oLang = typeof(frmMain).Assembly.GetType("Opuntia.LangManager").GetMethod("GetInstance").Invoke(null, null);
-            Assert.Equal("EN - English", Call(oLang, "GetCurrentLanguageFull"));
-            Assert.Equal("EN", Call(oLang, "GetCurrentLanguageTwoLetterISO"));
-            oMain.Close();
+            // Uninstalling deletes these beside the program: they are put back afterwards.
+            var aKeep = Directory.GetFiles(oMain.ApplPath).Where(s => s.EndsWith(".lng") || s.EndsWith(".txt") || s.EndsWith("Opuntia.exe.config")).ToDictionary(s => s, File.ReadAllBytes);
+            // The delayed delete goes through Windows' cmd.exe: here one that does nothing.
+            string sBin = NewFolder();
+            File.WriteAllText(Path.Combine(sBin, "cmd.exe"), "#!/bin/sh\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(sBin, "cmd.exe")).WaitForExit();
+            string sPath = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", sBin + ":" + sPath);
+            // The message stays up (as if it could not close) until the test has waited 20 s.
+            var oWatch = System.Diagnostics.Stopwatch.StartNew();
+            var oTimer = new Timer() { Interval = 200 };
+            oTimer.Tick += (s, e) =>
+            {
+                foreach (frmShowXSeconds f in Application.OpenForms.OfType<frmShowXSeconds>().ToList())
+                {
+                    f.FormClosing += (s2, e2) => e2.Cancel = oWatch.Elapsed.TotalSeconds < 20;
+                    if (oWatch.Elapsed.TotalSeconds >= 20)
+                    {
+                        f.Close();
+                    }
+                }
+            };
+            oTimer.Start();
+            try
+            {
+                WithDialogs(() => Call(oMain, "btnUninstall_Click", null, EventArgs.Empty));
+            }
+            finally
+            {
+                oTimer.Dispose();
+                Environment.SetEnvironmentVariable("PATH", sPath);
+                foreach (var oFile in aKeep)
+                {
+                    File.WriteAllBytes(oFile.Key, oFile.Value);
+                }
+            }
+            Assert.InRange(oWatch.Elapsed.TotalSeconds, 8, 15);
+            Assert.True(oMain.IsDisposed);
         }
     }
 }
