@@ -271,11 +271,8 @@ namespace Opuntia.Tests
                 oContext.Response.OutputStream.Write(aBody, 0, aBody.Length);
                 oContext.Response.Close();
             }, null);
-            string sWeb = frmMain.msOpuntiaWeb;
-            frmMain.msOpuntiaWeb = "http://127.0.0.1:8741/";
             frmMain oMain = StartEditor();
             Call(oMain, "timerCheckUpdate_Tick", null, EventArgs.Empty);
-            frmMain.msOpuntiaWeb = sWeb;
             oServer.Stop();
             Assert.Contains("2020-01-15", Find<TextBox>(oMain, "txtInfoBottom").Text);
             oMain.Close();
