@@ -188,7 +188,7 @@ namespace OpuntiaWebGen
 
         public string ApplPath
         {
-            get { return Path.GetDirectoryName(typeof(frmMain).Assembly.Location); }
+            get { return AppDomain.CurrentDomain.BaseDirectory; }
         }
 
         /// <summary>

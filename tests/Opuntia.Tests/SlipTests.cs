@@ -123,9 +123,6 @@ namespace Opuntia.Tests
         public void ChoosingEnglishAfterAnotherLanguageTakesEnglishNameAndCode()
         {
             Assert.Equal("EN - English EN", EnglishAfterGerman(StartEditor()));
-            // The generator looks for languages beside its exe, which the test runner has copied.
-            string sGenFolder = Path.GetDirectoryName(typeof(OpuntiaWebGen.frmMain).Assembly.Location);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DE - Deutsch.lng"), Path.Combine(sGenFolder, "DE - Deutsch.lng"), true);
             OpuntiaWebGen.frmMain oGen = new OpuntiaWebGen.frmMain();
             oGen.Show();
             Assert.Equal("EN - English EN", EnglishAfterGerman(oGen));

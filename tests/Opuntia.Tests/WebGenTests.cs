@@ -85,14 +85,11 @@ namespace Opuntia.Tests
         [Fact]
         public void LangLineSwitchesLanguage()
         {
-            string sLng = Path.Combine(Path.GetDirectoryName(typeof(WebGen).Assembly.Location), "XX - Testish.lng");
-            File.WriteAllText(sLng, "New project=Neu Projekt=" + frmMain.RSHash("Neu Projekt") + "\n");
             string sOpu = WriteOpu("lang.opu", "");
-            File.WriteAllText(sOpu, File.ReadAllText(sOpu).Replace("Lang EN - English", "Lang XX - Testish"));
+            File.WriteAllText(sOpu, File.ReadAllText(sOpu).Replace("Lang EN - English", "Lang DE - Deutsch"));
             WebGen frm = Start(sOpu);
-            Assert.Equal("Neu Projekt", Find<Button>(frm, "New project").Text);
+            Assert.Equal("Neues Projekt", Find<Button>(frm, "New project").Text);
             frm.Close();
-            File.Delete(sLng);
         }
 
         [Fact]
