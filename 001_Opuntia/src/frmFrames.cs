@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Forms;
 
@@ -169,20 +168,14 @@ namespace Opuntia
         }
 
         /// <summary>
-        /// Writes the preview picture: JPEG through frmMain's quality setting, else by extension.
+        /// Writes the preview picture by its extension, JPEG in frmMain's quality setting.
         /// False (after the error message) when it fails.
         /// </summary>
         private bool SaveResultToFile(string sFileName)
         {
             try
             {
-                string sExt = Path.GetExtension(sFileName).ToUpperInvariant();
-                if (sExt == ".PNG")
-                    pictPreview.Image.Save(sFileName, ImageFormat.Png);
-                else if (sExt == ".TIF" || sExt == ".TIFF")
-                    pictPreview.Image.Save(sFileName, ImageFormat.Tiff);
-                else
-                    frmMain.SaveJpgInQuality(pictPreview.Image, sFileName);
+                frmMain.SaveImageByExtension(pictPreview.Image, sFileName);
                 return true;
             }
             catch (Exception ex)

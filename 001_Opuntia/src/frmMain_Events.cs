@@ -208,14 +208,7 @@ namespace Opuntia
                     sFileNameBase = sCurrentFileName.Length > 0 ? Path.GetFileNameWithoutExtension(sCurrentFileName) : "Opuntia";
                 }
                 string sFileName = Path.Combine(sFolder, sFileNameBase + "-" + pb.Name + "-" + DateTime.Now.Ticks + sExt.ToLowerInvariant());
-                if (sExt.ToUpperInvariant() == ".JPG")
-                {
-                    SaveJpgInQuality(pb.Image, sFileName);
-                }
-                else
-                {
-                    pb.Image.Save(sFileName, sExt.ToUpperInvariant() == ".PNG" ? System.Drawing.Imaging.ImageFormat.Png : System.Drawing.Imaging.ImageFormat.Bmp);
-                }
+                SaveImageByExtension(pb.Image, sFileName);
                 asTempFileNames.Add(sFileName);
                 if (bShowIt)
                 {
@@ -228,6 +221,25 @@ namespace Opuntia
                 ShowExceptionMessage("ERROR SaveFileForDoubleClickAndShowIt", ex);
             }
             return "";
+        }
+
+        /// <summary>
+        /// Saves in the format of the file's extension (PNG, TIF, GIF, BMP); JPEG, the default, in
+        /// the chosen quality.
+        /// </summary>
+        public static void SaveImageByExtension(Image img, string sFileName)
+        {
+            string sExt = Path.GetExtension(sFileName).ToUpperInvariant();
+            if (sExt == ".PNG")
+                img.Save(sFileName, System.Drawing.Imaging.ImageFormat.Png);
+            else if (sExt == ".TIF" || sExt == ".TIFF")
+                img.Save(sFileName, System.Drawing.Imaging.ImageFormat.Tiff);
+            else if (sExt == ".GIF")
+                img.Save(sFileName, System.Drawing.Imaging.ImageFormat.Gif);
+            else if (sExt == ".BMP")
+                img.Save(sFileName, System.Drawing.Imaging.ImageFormat.Bmp);
+            else
+                SaveJpgInQuality(img, sFileName);
         }
 
         /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 
 namespace OpuntiaWebGen
@@ -136,11 +135,7 @@ namespace OpuntiaWebGen
         /// </summary>
         public static void SaveImage(Image img, string sFileName)
         {
-            string sExt = Path.GetExtension(sFileName).ToUpperInvariant();
-            if (sExt == ".PNG") img.Save(sFileName, ImageFormat.Png);
-            else if (sExt == ".GIF") img.Save(sFileName, ImageFormat.Gif);
-            else if (sExt == ".BMP") img.Save(sFileName, ImageFormat.Bmp);
-            else Opuntia.frmMain.SaveJpgInQuality(img, sFileName);
+            Opuntia.frmMain.SaveImageByExtension(img, sFileName);
         }
 
         /// <summary>

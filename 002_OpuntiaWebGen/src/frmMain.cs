@@ -182,8 +182,8 @@ namespace OpuntiaWebGen
             foreach (IWebGenPanel oPanel in mPanels)
             {
                 oPanel.Init(-1);
-                oPanel.Init(lstvFiles.Items.Count);
             }
+            UpdatePictureCount();
         }
 
         public string ApplPath
