@@ -123,7 +123,7 @@ namespace Opuntia
 
         private void copyCtrlCToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Clipboard.SetImage((Bitmap)(frmMain.GetSourceControl(sender) as PictureBox).Image);
+            Clipboard.SetImage(new Bitmap((frmMain.GetSourceControl(sender) as PictureBox).Image));
         }
 		
         private void sendImageByEmailToolStripMenuItem_Click(object sender, EventArgs e)
@@ -356,7 +356,7 @@ namespace Opuntia
 		
 				try
 				{
-					System.Diagnostics.Process.Start(saveFileDialog1.FileName);
+					frmMain.OpenWithDefaultProgram(saveFileDialog1.FileName);
 				}catch { }
 				}
 				

@@ -544,7 +544,7 @@ namespace Opuntia
         {
             PictureBox pb = GetSourceControl(sender) as PictureBox;
             // Copies the preview as it is shown, including any guide lines drawn onto it.
-            System.Windows.Forms.Clipboard.SetImage((Bitmap)pb.Image);
+            System.Windows.Forms.Clipboard.SetImage(new Bitmap(pb.Image));
         }
 
 
@@ -1035,7 +1035,7 @@ namespace Opuntia
                 iMyStadium = 140;
                 if (bUseSaveAsDialog)
                 {
-                    Process.Start(sPathedAndFullFileNameToReturn);
+                    OpenWithDefaultProgram(sPathedAndFullFileNameToReturn);
                 }
                 iMyStadium = 999;
             }

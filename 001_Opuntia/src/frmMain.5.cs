@@ -211,12 +211,12 @@ namespace Opuntia
 				// A relative name resolves against the current working directory first. The
 				// executable's folder is only the fallback.
 				if (File.Exists(sExeGenerator)) {
-					Process.Start(sExeGenerator, sTempFilePath);
+					Process.Start(sExeGenerator, "\"" + sTempFilePath + "\"");
 				} else {
 					iStadium = 53;
 					sExeGenerator = Path.Combine(ApplPath, "OpuntiaWebGen.exe");
 					if (File.Exists(sExeGenerator)) {
-						Process.Start(sExeGenerator, sTempFilePath);
+						Process.Start(sExeGenerator, "\"" + sTempFilePath + "\"");
 					}
 				}
 				iStadium = 99;
@@ -266,6 +266,11 @@ namespace Opuntia
 					iStadium = 4;
 					graphics.DrawImage(pict1Up.Image, new Rectangle(0, 0, pict1Up.Image.Width, pict1Up.Image.Height), 0, 0, pict1Up.Image.Width, pict1Up.Image.Height, GraphicsUnit.Pixel);
 					iStadium = 5;
+				}
+				// libgdiplus (Mono) ignores the flip part of RotateFlip on a bitmap that a Graphics
+				// has drawn into; its clone turns on both systems.
+				using (Bitmap oDrawnBitmap = oNewBitmap) {
+					oNewBitmap = (Bitmap)oDrawnBitmap.Clone();
 				}
 				iStadium = 6;
 				ClearCanvas();
@@ -749,7 +754,7 @@ namespace Opuntia
 					iStadium = 30;
 					// The finished CSV is opened with whatever program Windows associates with the
 					// file type.
-					Process.Start(saveFileDialog1.FileName);
+					OpenWithDefaultProgram(saveFileDialog1.FileName);
 				}
 				iStadium = 99;
 			} catch (Exception ex) {

@@ -212,7 +212,7 @@ namespace Opuntia
                 asTempFileNames.Add(sFileName);
                 if (bShowIt)
                 {
-                    System.Diagnostics.Process.Start(sFileName);
+                    OpenWithDefaultProgram(sFileName);
                 }
                 return sFileName;
             }
@@ -240,6 +240,22 @@ namespace Opuntia
                 img.Save(sFileName, System.Drawing.Imaging.ImageFormat.Bmp);
             else
                 SaveJpgInQuality(img, sFileName);
+        }
+
+        /// <summary>
+        /// Opens a document or folder in its default program. Mono 6.8 does not hand it to
+        /// xdg-open by itself, so there xdg-open is asked.
+        /// </summary>
+        public static void OpenWithDefaultProgram(string sFile)
+        {
+            try
+            {
+                System.Diagnostics.Process.Start(sFile);
+            }
+            catch (System.ComponentModel.Win32Exception) when (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                System.Diagnostics.Process.Start("xdg-open", "\"" + sFile + "\"");
+            }
         }
 
         /// <summary>
@@ -288,7 +304,7 @@ namespace Opuntia
                     string sFile = sCurrentFileNameROTATED.Length > 0 ? sCurrentFileNameROTATED : sCurrentFileName;
                     if (File.Exists(sFile))
                     {
-                        System.Diagnostics.Process.Start(sFile);
+                        OpenWithDefaultProgram(sFile);
                     }
                 }
                 else
@@ -408,7 +424,7 @@ namespace Opuntia
         {
             if (e.Control && e.KeyCode == Keys.C && !lstvFiles.Focused && !lstvLater.Focused && pict1Up.Image != null)
             {
-                Clipboard.SetImage(pict1Up.Image);
+                Clipboard.SetImage(new Bitmap(pict1Up.Image));
                 e.Handled = true;
             }
         }
@@ -468,7 +484,7 @@ namespace Opuntia
             }
             try
             {
-                System.Diagnostics.Process.Start((string)lstvFiles.SelectedItems[0].Tag);
+                OpenWithDefaultProgram((string)lstvFiles.SelectedItems[0].Tag);
             }
             catch
             {

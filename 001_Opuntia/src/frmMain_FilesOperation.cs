@@ -163,7 +163,7 @@ namespace Opuntia
         /// written as a decimal number. The name part must be two or more characters long, and any
         /// exception gives false.
         /// </summary>
-        bool RegistrKeyIsOK(string sRegKey)
+        public static bool RegistrKeyIsOK(string sRegKey)
         {
             bool bRes = false;
             try

@@ -863,7 +863,7 @@ namespace Opuntia
             }
             try
             {
-                System.Diagnostics.Process.Start((string)(lstvLater.SelectedItems[0].Tag));
+                OpenWithDefaultProgram((string)(lstvLater.SelectedItems[0].Tag));
             }
             catch
             {

@@ -817,7 +817,7 @@ namespace Opuntia
                     {
                         // Opens the result in the shell's default viewer. Any failure here is
                         // ignored.
-                        System.Diagnostics.Process.Start(saveFileDialog1.FileName);
+                        frmMain.OpenWithDefaultProgram(saveFileDialog1.FileName);
                     }
                     catch { }
                 }
@@ -876,7 +876,7 @@ namespace Opuntia
                     // The separator is added so that the file name is not glued onto the folder
                     // name.
                     if (!sDestFolder.EndsWith("/") && !sDestFolder.EndsWith("\\"))
-                        sDestFolder += "\\";
+                        sDestFolder += Path.DirectorySeparatorChar;
 
                     stadium = 5;
                     bool bNextImage = true;
@@ -919,7 +919,7 @@ namespace Opuntia
                     stadium = 81;
                     try
                     {
-                        System.Diagnostics.Process.Start(msLastPathSAVE);
+                        frmMain.OpenWithDefaultProgram(msLastPathSAVE);
                     }
                     catch { }
                 }

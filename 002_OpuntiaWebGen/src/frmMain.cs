@@ -297,6 +297,8 @@ namespace OpuntiaWebGen
         /// </summary>
         private void UpdatePictureCount()
         {
+            // A count of zero or less would reset the panels to their defaults.
+            if (lstvFiles.Items.Count <= 0) return;
             foreach (IWebGenPanel oPanel in mPanels)
             {
                 oPanel.Init(lstvFiles.Items.Count);
@@ -469,8 +471,11 @@ namespace OpuntiaWebGen
                                 }
                                 break;
                             case "USER":
-                                // The editor's SubstituteMacros shows it as ^USER^.
-                                Opuntia.frmMain.msApplRegistredTo = sRest.Trim();
+                                // The editor's SubstituteMacros shows it as ^USER^: only a user whom the
+                                // editor's stored registration names and its key check accepts.
+                                string sRegistration = Opuntia.frmMain.ReadFromRegisterySTRING("Registrated");
+                                bool bRegistered = Opuntia.frmMain.RegistrKeyIsOK(sRegistration) && sRegistration.Substring(0, sRegistration.IndexOf("^")).Replace("_", " ") == sRest.Trim();
+                                Opuntia.frmMain.msApplRegistredTo = bRegistered ? sRest.Trim() : "";
                                 break;
                             case "GALLERY-TYPE":
                                 if (SectionIndex(sRest) < 0) throw new ArgumentException(sRest);
@@ -576,13 +581,11 @@ namespace OpuntiaWebGen
                 }
                 try
                 {
-                    System.Diagnostics.Process.Start(sIndexFile);
+                    Opuntia.frmMain.OpenWithDefaultProgram(sIndexFile);
                 }
                 catch (Exception ex)
                 {
-                    // Mono 6.8 does not hand a document to xdg-open by itself.
-                    try { System.Diagnostics.Process.Start("xdg-open", "\"" + sIndexFile + "\""); }
-                    catch { ShowExceptionMessage(sIndexFile, ex); }
+                    ShowExceptionMessage(sIndexFile, ex);
                 }
             }
         }

@@ -93,6 +93,36 @@ namespace Opuntia.Tests
             return sFile;
         }
 
+        /// <summary>
+        /// Runs the action with a shell script of that name first on PATH, standing in for a
+        /// system command.
+        /// </summary>
+        public static void WithCommand(string sName, string sScript, Action oAction)
+        {
+            string sBin = Path.GetDirectoryName(Script(sName, sScript));
+            string sPath = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", sBin + ":" + sPath);
+            try
+            {
+                oAction();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", sPath);
+            }
+        }
+
+        /// <summary>
+        /// A runnable shell script of that name in the folder (or a fresh one).
+        /// </summary>
+        public static string Script(string sName, string sScript, string sFolder = null)
+        {
+            string sFile = Path.Combine(sFolder ?? NewFolder(), sName);
+            File.WriteAllText(sFile, "#!/bin/sh\n" + sScript + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + sFile).WaitForExit();
+            return sFile;
+        }
+
         public static string NewFolder()
         {
             string sFolder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "pictures", Guid.NewGuid().ToString("N").Substring(0, 8));

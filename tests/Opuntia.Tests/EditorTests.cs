@@ -114,7 +114,9 @@ namespace Opuntia.Tests
             Assert.Equal(new Size(120, 240), Find<PictureBox>(oMain, "pict1Up").Image.Size);
             Find<Button>(oMain, "btnImageFlipVert").PerformClick();
             Find<Button>(oMain, "btnImageFlipHoriz").PerformClick();
-            Assert.True(Pixel(oMain, "pict1Up", 0, 0).R > 100);
+            // The black corner, top left at the start, is at the top right after the turn and at
+            // the bottom left after both flips.
+            Assert.True(Pixel(oMain, "pict1Up", 10, 115).R < 60);
             oMain.Close();
         }
 
@@ -126,7 +128,13 @@ namespace Opuntia.Tests
             WithDialogs(() => Find<Button>(oMain, "btnQualityJPG").PerformClick(), Type("20"));
             string sLow = Path.Combine(NewFolder(), "low.jpg");
             PictureBox pict2Up = Find<PictureBox>(oMain, "pict2Up");
-            WithDialogs(() => Call(oMain, "SavePictureAs", pict2Up, true, ""), Type(sLow));
+            string sOpened = Path.Combine(NewFolder(), "opened.txt");
+            var asSeen = new System.Collections.Generic.List<string>();
+            // The saved file is opened in its default program: a recording xdg-open.
+            WithCommand("xdg-open", "echo \"$1\" > '" + sOpened + "'", () => asSeen = WithDialogs(() => Call(oMain, "SavePictureAs", pict2Up, true, ""), Type(sLow)));
+            for (int i = 0; i < 50 && !File.Exists(sOpened); i++) System.Threading.Thread.Sleep(100);
+            Assert.Equal(sLow, File.ReadAllText(sOpened).Trim());
+            Assert.DoesNotContain(asSeen, s => s.Contains("ERROR"));
             Assert.Equal("20", frmMain.ReadFromRegisterySTRING("JpgQuality"));
             Assert.True(new FileInfo(sLow).Length < new FileInfo(sFile).Length);
             oMain.Close();

@@ -42,7 +42,7 @@ namespace Opuntia.Tests
         /// <summary>
         /// Opens the resize window on the pictures of a new folder, through the Later list.
         /// </summary>
-        static frmResize StartResize(frmMain oMain)
+        internal static frmResize StartResize(frmMain oMain)
         {
             Call(oMain, "addAllImagesToListForLaterProcessingToolStripMenuItem_Click", null, EventArgs.Empty);
             Call(oMain, "resizeItToolStripMenuItem_Click", null, EventArgs.Empty);
@@ -134,12 +134,6 @@ namespace Opuntia.Tests
             frmMain oMain = StartEditor();
             // Uninstalling deletes these beside the program: they are put back afterwards.
             var aKeep = Directory.GetFiles(oMain.ApplPath).Where(s => s.EndsWith(".lng") || s.EndsWith(".txt") || s.EndsWith("Opuntia.exe.config")).ToDictionary(s => s, File.ReadAllBytes);
-            // The delayed delete goes through Windows' cmd.exe: here one that does nothing.
-            string sBin = NewFolder();
-            File.WriteAllText(Path.Combine(sBin, "cmd.exe"), "#!/bin/sh\n");
-            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(sBin, "cmd.exe")).WaitForExit();
-            string sPath = Environment.GetEnvironmentVariable("PATH");
-            Environment.SetEnvironmentVariable("PATH", sBin + ":" + sPath);
             // The message stays up (as if it could not close) until the test has waited 20 s.
             var oWatch = System.Diagnostics.Stopwatch.StartNew();
             var oTimer = new Timer() { Interval = 200 };
@@ -157,12 +151,12 @@ namespace Opuntia.Tests
             oTimer.Start();
             try
             {
-                WithDialogs(() => Call(oMain, "btnUninstall_Click", null, EventArgs.Empty));
+                // The delayed delete goes through Windows' cmd.exe: here one that does nothing.
+                WithCommand("cmd.exe", "", () => WithDialogs(() => Call(oMain, "btnUninstall_Click", null, EventArgs.Empty)));
             }
             finally
             {
                 oTimer.Dispose();
-                Environment.SetEnvironmentVariable("PATH", sPath);
                 foreach (var oFile in aKeep)
                 {
                     File.WriteAllBytes(oFile.Key, oFile.Value);

@@ -83,6 +83,34 @@ namespace Opuntia.Tests
         }
 
         [Fact]
+        public void PanelLinesOfAProjectWithoutPicturesAreKept()
+        {
+            Directory.CreateDirectory(msDir);
+            string sOpu = Path.Combine(msDir, "nopictures.opu"), sSaved = Path.Combine(msDir, "nopictures-saved.opu");
+            File.WriteAllText(sOpu, "Version 1\nOnePageFullSize HeadText My Trip\nRem EOF\n");
+            WebGen frm = Start(sOpu);
+            Assert.Equal("My Trip", Find<TextBox>(frm, "edtPageHeadText").Text);
+            frm.SaveProject(sSaved);
+            frm.Close();
+            Assert.Contains("OnePageFullSize HeadText My Trip", File.ReadAllLines(sSaved));
+        }
+
+        [Fact]
+        public void UserLineWithoutStoredRegistrationLeavesTheNameOut()
+        {
+            Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree("Software\\Opuntia", false);
+            string sOpu = WriteOpu("user.opu", "OnePageFullSize TailText Made by ^USER^\n");
+            File.WriteAllText(sOpu, File.ReadAllText(sOpu).Replace("User Tester", "User Mallory Example"));
+            WebGen frm = Start(sOpu);
+            string sOut = Path.Combine(msDir, "user");
+            Directory.CreateDirectory(sOut);
+            string sHtml = File.ReadAllText(frm.GenerateToFolder(sOut));
+            frm.Close();
+            Assert.Contains("Made by ", sHtml);
+            Assert.DoesNotContain("Mallory", sHtml);
+        }
+
+        [Fact]
         public void LangLineSwitchesLanguage()
         {
             string sOpu = WriteOpu("lang.opu", "");
