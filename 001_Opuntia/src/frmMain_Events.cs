@@ -348,7 +348,7 @@ namespace Opuntia
                 if (RegistrKeyIsOK(sRegistration))
                 {
                     msApplRegistredToFULL = sRegistration;
-                    msApplRegistredTo = sRegistration.Substring(0, sRegistration.IndexOf("^")).Replace("_", " ");
+                    msApplRegistredTo = RegisteredUserName(sRegistration);
                 }
 
                 msLastPath = ReadFromRegisterySTRING("LastFolder");

@@ -144,7 +144,7 @@ namespace Opuntia
                     // RegistrKeyIsOK only accepts keys that have "^" after index 1, so the shown
                     // name has at least two characters. Underscores in the name are shown as
                     // spaces.
-                    msApplRegistredTo = sRegKey.Substring(0, sRegKey.IndexOf("^")).Replace("_", " ");
+                    msApplRegistredTo = RegisteredUserName(sRegKey);
                     WriteToRegisterySTRING("Registrated", msApplRegistredToFULL);
                     MessageBox.Show(LangManager.GetInstance().GetText("Thank you for your successfull registration"));
                 }
@@ -187,6 +187,14 @@ namespace Opuntia
                 bRes = false;
             }
             return bRes;
+        }
+
+        /// <summary>
+        /// The user a key names: the text before its first "^", underscores shown as spaces.
+        /// </summary>
+        public static string RegisteredUserName(string sRegKey)
+        {
+            return sRegKey.Substring(0, sRegKey.IndexOf("^")).Replace("_", " ");
         }
 
         /// <summary>

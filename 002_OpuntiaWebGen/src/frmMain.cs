@@ -474,7 +474,7 @@ namespace OpuntiaWebGen
                                 // The editor's SubstituteMacros shows it as ^USER^: only a user whom the
                                 // editor's stored registration names and its key check accepts.
                                 string sRegistration = Opuntia.frmMain.ReadFromRegisterySTRING("Registrated");
-                                bool bRegistered = Opuntia.frmMain.RegistrKeyIsOK(sRegistration) && sRegistration.Substring(0, sRegistration.IndexOf("^")).Replace("_", " ") == sRest.Trim();
+                                bool bRegistered = Opuntia.frmMain.RegistrKeyIsOK(sRegistration) && Opuntia.frmMain.RegisteredUserName(sRegistration) == sRest.Trim();
                                 Opuntia.frmMain.msApplRegistredTo = bRegistered ? sRest.Trim() : "";
                                 break;
                             case "GALLERY-TYPE":
