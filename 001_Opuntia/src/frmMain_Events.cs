@@ -404,7 +404,7 @@ namespace Opuntia
             {
                 WriteToRegisterySTRING("FavoriteFolder" + (i + 1), msFavoritesPath[i].Length > 0 ? maFavoritesCount[i] + "*" + msFavoritesPath[i] : "");
             }
-            foreach (string sTempFile in asTempFileNames.FindAll(s => s.StartsWith(Path.GetTempPath())))
+            foreach (string sTempFile in asTempFileNames.FindAll(s => s.StartsWith(Path.Combine(Path.GetTempPath(), "Opuntia"))))
             {
                 try
                 {
