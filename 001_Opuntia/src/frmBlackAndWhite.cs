@@ -337,18 +337,23 @@ namespace Opuntia
 					return;
 				}
 				iIntRes=11;
-				// The existing file is deleted before writing, so if the save then fails the old
-				// file is already gone.
+				// The existing file is moved aside before writing and put back if the save fails.
+				string sFileNameBAK = saveFileDialog1.FileName + "-" + System.DateTime.Now.Ticks + ".BAK";
 				if (System.IO.File.Exists(saveFileDialog1.FileName))
 				{
-					System.IO.File.Delete(saveFileDialog1.FileName);
+					System.IO.File.Move(saveFileDialog1.FileName, sFileNameBAK);
 				}
 				
-				SaveResultToFile(saveFileDialog1.FileName);
+				bool bSaved = SaveResultToFile(saveFileDialog1.FileName).Length > 0;
+				if (System.IO.File.Exists(sFileNameBAK))
+				{
+					if (!bSaved) System.IO.File.Copy(sFileNameBAK, saveFileDialog1.FileName, true);
+					System.IO.File.Delete(sFileNameBAK);
+				}
 				
-				// The folder is remembered and changes are marked saved only when the file really
-				// exists after the save.
-				if(System.IO.File.Exists(saveFileDialog1.FileName)){
+				// The folder is remembered and changes are marked saved only when this save
+				// really wrote the file.
+				if(bSaved && System.IO.File.Exists(saveFileDialog1.FileName)){
 				msLastPathSAVE = System.IO.Path.GetDirectoryName(saveFileDialog1.FileName);
 				this.bChangesSaved = true;
 				//set folder in last browsing in frmMain

@@ -61,8 +61,16 @@ namespace Opuntia
                                 else
                                 {
                                     // Yes renames every selected item with a numbered mask and
-                                    // finishes editing here, bypassing the single-file path below.
-                                    edtF2_KeyUp_LaterForMoreFiles(sNewName);
+                                    // finishes editing here, bypassing the single-file path below;
+                                    // a failing move is reported and editing still finishes.
+                                    try
+                                    {
+                                        edtF2_KeyUp_LaterForMoreFiles(sNewName);
+                                    }
+                                    catch (Exception ex)
+                                    {
+                                        ShowExceptionMessage("ERROR edtF2_KeyUp_LaterForMoreFiles", ex);
+                                    }
                                     edtF2_KeyUp_Finish(bIsLATER);
                                     return;
                                 }
@@ -126,7 +134,7 @@ namespace Opuntia
                                         oldNameForFile = (string)lstvFiles.SelectedItems[0].Tag;
                                     }
 
-                                    // If this move throws, the catch below swallows it and any
+                                    // If this move throws, the catch below reports it and any
                                     // .BAK created above stays on disk under its timestamped name;
                                     // the list item keeps its old Tag and Text.
                                     File.Move(oldNameForFile, sNewFileNameOnly);
@@ -157,8 +165,9 @@ namespace Opuntia
                                 }
                             }
                         }
-                        catch
+                        catch (Exception ex)
                         {
+                            ShowExceptionMessage("ERROR edtF2_KeyUp", ex);
                         }
                     }
                 }
@@ -217,9 +226,9 @@ namespace Opuntia
                     }
                 }
 
-                // Unlike the single-file path there is no try here, so a failing move throws out
-                // of the loop and leaves the remaining files unrenamed; a .BAK already created for
-                // this file stays behind.
+                // There is no try here, so a failing move throws out of the loop to the caller,
+                // which reports it; the remaining files stay unrenamed and a .BAK already created
+                // for this file stays behind.
                 File.Move((string)lvi.Tag, sNewFileNameOnly);                
 
                 //check, if now file exists
@@ -849,7 +858,7 @@ namespace Opuntia
                 if (bGetOnlyOrientation) { return ""; }
 
                 // The exposure time is rounded to the nearest common shutter speed; 0.004 seconds
-                // becomes "1/250" and anything over one second keeps one decimal, for example
+                // becomes "1/250" and one second or more keeps one decimal, for example
                 // "2.5".
                 if (sExposureTime.Length != 0)
                 {
@@ -859,7 +868,7 @@ namespace Opuntia
                         sExposureTime = "";
                     }
                     else
-                        if (dExposureTime > 1.0)
+                        if (dExposureTime >= 1.0)
                         {
                             sExposureTime = dExposureTime.ToString("F1");
                         }

@@ -356,7 +356,12 @@ namespace Opuntia
                 }
                 else
                 {
-                    // We are using the Reset icon of the pictureBox:
+                    // We are using the Reset icon of the pictureBox; before any picture is loaded
+                    // there is nothing to reset.
+                    if (this.pict1Up.Image == null)
+                    {
+                        return;
+                    }
                     this.mbPhotoOrientationPorttraitPlus = false;
                     // An empty name clears both rotation flags, so the reset redraws the picture
                     // without rotation.
@@ -781,6 +786,7 @@ namespace Opuntia
                     iStadium = 115;
                     // Third fill the rectangle :
                     gp3.FillRectangle(myBr, rcRect);
+                    myBr.Dispose();
 
                     iStadium = 116;
                 }

@@ -370,6 +370,9 @@ namespace Opuntia
             catch (System.Exception ex)
             {
                 ShowExceptionMessage("ERROR PrintPicture Stadium=" + iMyStadium.ToString(), ex, false);
+                // A failure before any page was drawn skips PrintPage, which turns them on again.
+                printToolStripMenuItemPortraint.Enabled = true;
+                printToolStripMenuItem1Portrait.Enabled = true;
             }
         }
         private void PrintPageBegin(object sender, PrintEventArgs e)
@@ -448,6 +451,11 @@ namespace Opuntia
 
         private void toolStripMenuItemGreyConvertToBlackWhite_Click(object sender, EventArgs e)
         {
+            // Before any picture is loaded there is no grey preview to convert.
+            if (pict1Midd.Image == null)
+            {
+                return;
+            }
             frmBlackAndWhite frm = new frmBlackAndWhite();
             frm.Init(sCurrentFileName, (Bitmap)pict1Midd.Image.Clone(), ref pict1Up, msLastPathSAVE);
             frm.Visible = true;
@@ -625,13 +633,13 @@ namespace Opuntia
                             // current picture's name.
                             if (sTestFileNameOnlyBefore == sTestFileNameOnlyNew || sTestFileNameOnlyBefore.StartsWith(sTestFileNameOnlyNew)) //2015 03 21 startswith
                             {
-                                //dlg use current name
-                                saveFileDialog1.FileName = sTestFileNameOnlyBefore;
+                                //dlg use current name, with the picture's own extension
+                                saveFileDialog1.FileName = sTestFileNameOnlyBefore + Path.GetExtension(sCurrentFileName);
                             }
                             else if (sTestFileNameOnlyNew.StartsWith(sTestFileNameOnlyBefore)) //2015 03 24 startswith reverse
                             {
                                 //dlg use current name
-                                saveFileDialog1.FileName = sTestFileNameOnlyNew;
+                                saveFileDialog1.FileName = sTestFileNameOnlyNew + Path.GetExtension(sCurrentFileName);
                             }
                             else
                             {

@@ -78,7 +78,8 @@ namespace Opuntia
 					// exist, an empty drop list is set.
 					Clipboard.SetFileDropList(FilesWhichWillBeCopied);
 				}
-			} catch {
+			} catch (Exception ex) {
+				ShowExceptionMessage("ERROR copyCtrlCToolStripMenuItemLATER_Click", ex);
 			}
 		}
 
@@ -349,7 +350,8 @@ namespace Opuntia
 				asTEMP.Add(sFileName);
 				frmColorFilter frmCF = new frmColorFilter();
 				frmCF.Init(msLastPathSAVE, ref asTEMP);
-			} catch {
+			} catch (Exception ex) {
+				ShowExceptionMessage("ERROR btnColorFilter_Click", ex);
 			}
 		}
 
@@ -746,7 +748,7 @@ namespace Opuntia
 								// Files that yield an empty EXIF record are left out of the CSV.
 								if (sRecord.Length >= 1) {
 									iStadium = 16;
-									sWtrFile.WriteLine(Path.GetFileName(sF1) + "," + sRecord + "," + sF1);
+									sWtrFile.WriteLine(CsvField(Path.GetFileName(sF1)) + "," + sRecord + "," + CsvField(sF1));
 								}
 							}
 						}
@@ -764,6 +766,17 @@ namespace Opuntia
 				txtInfoBottom.Text = sOrigTxt;
 				this.txtInfoBottom.BackColor = clrOrigBackColor;
 			}
+		}
+
+		/// <summary>
+		/// A CSV field, put in quotes when it holds a comma or a quote.
+		/// </summary>
+		private static string CsvField(string sField)
+		{
+			if (sField.Contains(",") || sField.Contains("\"")) {
+				return "\"" + sField.Replace("\"", "\"\"") + "\"";
+			}
+			return sField;
 		}
 
 		private void ExecuteDebugProcedure()

@@ -49,6 +49,7 @@ namespace Opuntia
                 }
                 if (sFullTempFileName.Length < 1)
                 {
+                    this.Cursor = oOldCursor;
                     return;
                 }
                 iStadium = 2;
@@ -281,8 +282,11 @@ namespace Opuntia
                 // Selects the last item of the list, which is the last one added when any file was
                 // added.
                 int iLast = lstvLater.Items.Count - 1;
-                lstvLater.Items[iLast].Selected = true;
-                lstvLater.Items[iLast].Focused = true;
+                if (iLast >= 0)
+                {
+                    lstvLater.Items[iLast].Selected = true;
+                    lstvLater.Items[iLast].Focused = true;
+                }
                 iStadium = 19;
                 lstvLater.Select();
                 iStadium = 20;

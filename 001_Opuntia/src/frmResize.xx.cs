@@ -802,13 +802,20 @@ namespace Opuntia
                     return;
 
                 stadium = 11;
-                // The existing file is deleted first, so the existence check after the save shows
-                // whether this save produced the file.
+                // The existing file is moved aside first and put back if the save fails, so the
+                // check after the save shows whether this save produced the file.
+                string sFileNameBAK = saveFileDialog1.FileName + "-" + DateTime.Now.Ticks + ".BAK";
                 if (File.Exists(saveFileDialog1.FileName))
-                    File.Delete(saveFileDialog1.FileName);
-                SaveResultToFile(saveFileDialog1.FileName);
+                    File.Move(saveFileDialog1.FileName, sFileNameBAK);
+                bool bSaved = SaveResultToFile(saveFileDialog1.FileName).Length > 0;
+                if (File.Exists(sFileNameBAK))
+                {
+                    if (!bSaved)
+                        File.Copy(sFileNameBAK, saveFileDialog1.FileName, true);
+                    File.Delete(sFileNameBAK);
+                }
 
-                if (File.Exists(saveFileDialog1.FileName))
+                if (bSaved && File.Exists(saveFileDialog1.FileName))
                 {
                     msLastPathSAVE = Path.GetDirectoryName(saveFileDialog1.FileName);
                     bChangesSaved = true;
@@ -837,7 +844,10 @@ namespace Opuntia
         {
             string s = SaveResultToFile("");
             if (s.Length > 0)
+            {
                 frmMain.GetInstance().AddToListForLaterProcessing(null, s);
+                bChangesSaved = true;
+            }
         }
 
         /// <summary>
@@ -880,7 +890,7 @@ namespace Opuntia
 
                     stadium = 5;
                     bool bNextImage = true;
-                    while (bNextImage)
+                    while (bNextImage && !mbFormIsClosed)
                     {
                         stadium = 6;
                         string sDestFileName = sDestFolder + "resize-" + Path.GetFileNameWithoutExtension(msCurrentFileName) + sExt;

@@ -328,6 +328,12 @@ namespace OpuntiaWebGen
                     sCmprNameWithFullPath = sDirName;
                     sCmprNameWithFullPathUPPER = sCmprNameWithFullPathUpperActual;
                 }
+                // A folder beside the candidate moves it up to their common parent.
+                while (sCmprNameWithFullPath.Length > 2 && !sCmprNameWithFullPathUpperActual.StartsWith(sCmprNameWithFullPathUPPER))
+                {
+                    sCmprNameWithFullPath = System.IO.Path.GetDirectoryName(sCmprNameWithFullPath) ?? "";
+                    sCmprNameWithFullPathUPPER = sCmprNameWithFullPath.ToUpper();
+                }
             }
 
             // Anything of two characters or fewer is not written to the field.

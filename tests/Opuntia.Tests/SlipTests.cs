@@ -165,5 +165,58 @@ namespace Opuntia.Tests
             Assert.InRange(oWatch.Elapsed.TotalSeconds, 8, 15);
             Assert.True(oMain.IsDisposed);
         }
+
+        // Issue 17: the save dialog, the numbered rename and the black-and-white window.
+
+        [Fact]
+        public void SavingAPngPictureTwiceKeepsItPng()
+        {
+            string sFile = Picture(Color.Red, "photo.png");
+            frmMain oMain = StartEditor(sFile);
+            string sFolder = NewFolder();
+            SetStatic("msLastPathSAVE", sFolder);
+            PictureBox pict1Up = Find<PictureBox>(oMain, "pict1Up");
+            WithCommand("xdg-open", "true", () =>
+            {
+                WithDialogs(() => Call(oMain, "SavePictureAs", pict1Up, true, ""));
+                File.Delete(Path.Combine(sFolder, "photo.png"));
+                WithDialogs(() => Call(oMain, "SavePictureAs", pict1Up, true, ""));
+            });
+            Assert.Equal(new[] { Path.Combine(sFolder, "photo.png") }, Directory.GetFiles(sFolder));
+            oMain.Close();
+        }
+
+        [Fact]
+        public void NumberedRenameThatCannotMoveReportsItAndEndsEditing()
+        {
+            string sFolder = NewFolder();
+            string[] asFiles = { Picture(Color.Red, "a.jpg", sFolder), Picture(Color.Blue, "b.jpg", sFolder) };
+            frmMain oMain = StartEditor(sFolder);
+            Call(oMain, "addAllImagesToListForLaterProcessingToolStripMenuItem_Click", null, EventArgs.Empty);
+            ListView lstvLater = Find<ListView>(oMain, "lstvLater");
+            foreach (ListViewItem oItem in lstvLater.Items)
+            {
+                oItem.Selected = true;
+            }
+            Call(oMain, "lstvLater_KeyDown", null, new KeyEventArgs(Keys.F3));
+            TextBox edtF2 = Find<TextBox>(oMain, "edtF2");
+            // A mask naming a folder that does not exist: the first move fails.
+            edtF2.Text = "nofolder/trip";
+            var asSeen = WithDialogs(() => Call(oMain, "edtF2_KeyUp", edtF2, new KeyEventArgs(Keys.Return)));
+            Assert.Contains(asSeen, s => s.Contains("ERROR edtF2_KeyUp_LaterForMoreFiles"));
+            Assert.False(edtF2.Visible);
+            Assert.True(lstvLater.Enabled && Find<Panel>(oMain, "pnlLeft").Enabled);
+            Assert.Equal(asFiles, Directory.GetFiles(sFolder).OrderBy(s => s));
+            oMain.Close();
+        }
+
+        [Fact]
+        public void BlackAndWhiteBeforeAnyPictureOpensNothing()
+        {
+            frmMain oMain = StartEditor();
+            Call(oMain, "toolStripMenuItemGreyConvertToBlackWhite_Click", null, EventArgs.Empty);
+            Assert.Empty(Application.OpenForms.OfType<frmBlackAndWhite>());
+            oMain.Close();
+        }
     }
 }
