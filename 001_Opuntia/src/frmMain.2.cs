@@ -287,8 +287,9 @@ namespace Opuntia
                     Clipboard.SetFileDropList(scFilesToCopy);
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                ShowExceptionMessage("ERROR copyCtrlCToolStripMenuItemFiles_Click", ex);
             }
         }
 
@@ -975,9 +976,10 @@ namespace Opuntia
                 }
 
 
-                // Removes the trailing ", " left by the last field in the readable format.
+                // Removes the trailing ", " left by the last field in the readable format; the CSV
+                // record keeps its empty last fields, so every row has all the columns.
                 sUpdateFileCSV = sUpdateFileCSV.Trim();
-                sUpdateFileCSV = sUpdateFileCSV.TrimEnd(',');
+                if (!bCsvFormat) sUpdateFileCSV = sUpdateFileCSV.TrimEnd(',');
                 if (sUpdateFileCSV.Length > 0)
                 {
                     sRet = sUpdateFileCSV;

@@ -197,6 +197,8 @@ namespace Opuntia.Tests
             WithDialogs(() => Call(oMain, "generateCSVFileFromEXIFDataORIG_Click", null, EventArgs.Empty), Type(sCsv));
             Assert.Contains("Photo.jpg,TestCam", File.ReadAllText(sCsv));
             Assert.Contains(sFile, File.ReadAllText(sCsv));
+            // Owner, Copyright and Date stay as empty columns before the path.
+            Assert.Contains("Landscape,,,," + sFile, File.ReadAllText(sCsv));
             oMain.Close();
         }
 
