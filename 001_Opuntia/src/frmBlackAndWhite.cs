@@ -338,18 +338,7 @@ namespace Opuntia
 				}
 				iIntRes=11;
 				// The existing file is moved aside before writing and put back if the save fails.
-				string sFileNameBAK = saveFileDialog1.FileName + "-" + System.DateTime.Now.Ticks + ".BAK";
-				if (System.IO.File.Exists(saveFileDialog1.FileName))
-				{
-					System.IO.File.Move(saveFileDialog1.FileName, sFileNameBAK);
-				}
-				
-				bool bSaved = SaveResultToFile(saveFileDialog1.FileName).Length > 0;
-				if (System.IO.File.Exists(sFileNameBAK))
-				{
-					if (!bSaved) System.IO.File.Copy(sFileNameBAK, saveFileDialog1.FileName, true);
-					System.IO.File.Delete(sFileNameBAK);
-				}
+				bool bSaved = frmMain.SaveKeepingOldFile(saveFileDialog1.FileName, SaveResultToFile);
 				
 				// The folder is remembered and changes are marked saved only when this save
 				// really wrote the file.

@@ -243,6 +243,25 @@ namespace Opuntia
         }
 
         /// <summary>
+        /// Saves onto sFileName through oSave, which gives "" when it fails. An existing file is
+        /// moved aside first and put back if the save fails. True when this save wrote the file.
+        /// </summary>
+        public static bool SaveKeepingOldFile(string sFileName, Func<string, string> oSave)
+        {
+            string sFileNameBAK = sFileName + "-" + DateTime.Now.Ticks + ".BAK";
+            if (File.Exists(sFileName))
+                File.Move(sFileName, sFileNameBAK);
+            bool bSaved = oSave(sFileName).Length > 0;
+            if (File.Exists(sFileNameBAK))
+            {
+                if (!bSaved)
+                    File.Copy(sFileNameBAK, sFileName, true);
+                File.Delete(sFileNameBAK);
+            }
+            return bSaved;
+        }
+
+        /// <summary>
         /// Opens a document or folder in its default program. Mono 6.8 does not hand it to
         /// xdg-open by itself, so there xdg-open is asked.
         /// </summary>

@@ -804,16 +804,7 @@ namespace Opuntia
                 stadium = 11;
                 // The existing file is moved aside first and put back if the save fails, so the
                 // check after the save shows whether this save produced the file.
-                string sFileNameBAK = saveFileDialog1.FileName + "-" + DateTime.Now.Ticks + ".BAK";
-                if (File.Exists(saveFileDialog1.FileName))
-                    File.Move(saveFileDialog1.FileName, sFileNameBAK);
-                bool bSaved = SaveResultToFile(saveFileDialog1.FileName).Length > 0;
-                if (File.Exists(sFileNameBAK))
-                {
-                    if (!bSaved)
-                        File.Copy(sFileNameBAK, saveFileDialog1.FileName, true);
-                    File.Delete(sFileNameBAK);
-                }
+                bool bSaved = frmMain.SaveKeepingOldFile(saveFileDialog1.FileName, SaveResultToFile);
 
                 if (bSaved && File.Exists(saveFileDialog1.FileName))
                 {
