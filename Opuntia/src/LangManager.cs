@@ -103,9 +103,7 @@ namespace Opuntia
             if (sSupportedLanguages == null || iLanguageIndex >= sSupportedLanguages.Length)
                 return false;
 
-            string sLanguage = sSupportedLanguages[iLanguageIndex];
-
-            return LoadLanguageFile(sLanguage);
+            return LoadLanguageFile(sSupportedLanguages[iLanguageIndex]);
         }
 
         public bool LoadLanguageFile(string sLanguage)
@@ -258,9 +256,7 @@ namespace Opuntia
             if (!htTexts.ContainsKey(sKeyToFind))
                 return sKey;
 
-            string sValue = (string)htTexts[sKeyToFind];
-
-            return sValue;
+            return (string)htTexts[sKeyToFind];
         }
     }
 }

@@ -151,7 +151,7 @@ namespace Opuntia
 
         private void RedrawImage()
         {
-			int iIntRes=0;
+			int iStadium=0;
 			
 			try
 			{
@@ -194,7 +194,7 @@ namespace Opuntia
 				pictBlackWhite.Image = tempBitmap2;
 			}catch(Exception Exc){
 				
-				frmMain.GetInstance().ShowExceptionMessage("ERROR BlackAndWhite.RedrawImage Stadium="+iIntRes.ToString(),Exc);
+				frmMain.GetInstance().ShowExceptionMessage("ERROR BlackAndWhite.RedrawImage Stadium="+iStadium.ToString(),Exc);
 			}
         }
 		
@@ -277,27 +277,27 @@ namespace Opuntia
 		
         private void OnPictDoubleClick(object sender, EventArgs e)
         {
-			int iIntRes=0;
+			int iStadium=0;
 			
 			try{
 				PictureBox pic = (PictureBox)sender;
-				iIntRes=1;
+				iStadium=1;
 
 				frmMain.GetInstance().SaveFileForDoubleClickAndShowIt(pic,".PNG");
-				iIntRes= 99;
+				iStadium= 99;
 				
 			}catch(Exception Exc){
 				
-				frmMain.GetInstance().ShowExceptionMessage("ERROR BlackAndWhite.OnPictDoubleClick Stadium="+iIntRes.ToString(),Exc);
+				frmMain.GetInstance().ShowExceptionMessage("ERROR BlackAndWhite.OnPictDoubleClick Stadium="+iStadium.ToString(),Exc);
 			}
 		}
 
         private void btnSaveAs_Click(object sender, EventArgs e)
         {
-			int iIntRes=0;
+			int iStadium=0;
 			
 			try{
-				iIntRes=3;
+				iStadium=3;
 
 				saveFileDialog1.Title = LangManager.GetInstance().GetText("Save selected image/photo");
 				saveFileDialog1.InitialDirectory = msLastPathSAVE;
@@ -306,13 +306,13 @@ namespace Opuntia
 				LangManager.GetInstance().GetText("All files") +" (*.*)|*.*";
 				saveFileDialog1.FilterIndex = 3;
 				saveFileDialog1.RestoreDirectory = true;
-				iIntRes=5;
+				iStadium=5;
 			
 				// Picks the filter matching the extension of the previous save so the dialog
 				// reopens on the same format.
 				if (saveFileDialog1.FileName != null && saveFileDialog1.FileName.Length > 0)
 				{
-					iIntRes=6;
+					iStadium=6;
 					string sFileNameUP = saveFileDialog1.FileName.ToUpperInvariant();
 					if (sFileNameUP.EndsWith(".TIF") || sFileNameUP.EndsWith(".TIFF"))
 					{
@@ -331,12 +331,12 @@ namespace Opuntia
 				}
 
 				
-				iIntRes=10;
+				iStadium=10;
 				if (saveFileDialog1.ShowDialog() != DialogResult.OK)
 				{
 					return;
 				}
-				iIntRes=11;
+				iStadium=11;
 				// The existing file is moved aside before writing and put back if the save fails.
 				bool bSaved = frmMain.SaveKeepingOldFile(saveFileDialog1.FileName, SaveResultToFile);
 				
@@ -356,7 +356,7 @@ namespace Opuntia
 				
 			}catch(Exception Exc){
 				
-				frmMain.GetInstance().ShowExceptionMessage("ERROR BlackAndWhite.OnBtnSaveAsClick Stadium="+iIntRes.ToString(),Exc);
+				frmMain.GetInstance().ShowExceptionMessage("ERROR BlackAndWhite.OnBtnSaveAsClick Stadium="+iStadium.ToString(),Exc);
 			}
         }
 
@@ -368,7 +368,7 @@ namespace Opuntia
 		
 		private string SaveResultToFile(string sFileName)
 		{
-			int iIntRes=0;
+			int iStadium=0;
 			string sTxtBackup = txtFileName.Text;
 			Color tbBcColBackup = txtFileName.BackColor;
 			Cursor cBup = this.Cursor;
@@ -379,7 +379,7 @@ namespace Opuntia
 				// an Opuntia subfolder, named from the displayed file name plus the current tick
 				// count.
 				if(sFileName.Length <1){
-				iIntRes=20;
+				iStadium=20;
 				string sTempFolder = Path.GetTempPath();
 				if (!sTempFolder.EndsWith("\\") && !sTempFolder.EndsWith("/"))
                 {
@@ -390,31 +390,31 @@ namespace Opuntia
                 {
                     Directory.CreateDirectory(sTempFolder);
                 }
-				iIntRes=21;
+				iStadium=21;
 				sTempFolder = sTempFolder + System.IO.Path.GetFileNameWithoutExtension(txtFileName.Text);
-				iIntRes=22;
+				iStadium=22;
 				string sTemp2 = sTempFolder;
 				string sTemp3 = ".PNG";
 				
-				iIntRes=25;
+				iStadium=25;
 				sTempFolder = sTemp2 + "-tmp"+ System.DateTime.Now.Ticks + sTemp3;
-				iIntRes=26;
+				iStadium=26;
 				int iTerm=0;
 				// The tick count changes between tries, so waiting 100 ms produces a new name;
 				// after 500 tries the last name is used even if that file exists.
 				while(System.IO.File.Exists(sTempFolder)){
-					iIntRes=27;
+					iStadium=27;
 					System.Threading.Thread.Sleep(100);
 					sTempFolder = sTemp2 + "-tmp"+ System.DateTime.Now.Ticks + sTemp3;
-					iIntRes=28;
+					iStadium=28;
 					iTerm++;
 					if(iTerm > 500) break;
 				}
-				iIntRes=30;
+				iStadium=30;
 				sFileName = sTempFolder;
 				sFilenameOnly = System.IO.Path.GetFileName(sFileName);
 				}
-				iIntRes=40;
+				iStadium=40;
 				string sFileNameUP = sFileName.ToUpperInvariant();
 				// Any extension other than PNG, TIF, TIFF or GIF, including none, is saved as
 				// JPEG.
@@ -431,7 +431,7 @@ namespace Opuntia
 				{
 					imgFormat = System.Drawing.Imaging.ImageFormat.Gif;
 				}
-				iIntRes=42;
+				iStadium=42;
 				this.Cursor = Cursors.WaitCursor;
 				txtFileName.BackColor = Color.Yellow;
 				txtFileName.Text = LangManager.GetInstance().GetText("Saving image [") + sFilenameOnly + "] ...";
@@ -440,39 +440,39 @@ namespace Opuntia
                 Application.DoEvents();
 
 
-			iIntRes=43;
+			iStadium=43;
 			// The full-size original is copied so the conversion never alters the image shown in
 			// pictOriginal.
 			using(Bitmap bitmapOld = new Bitmap(pictOriginal.Image))
 			{
-			iIntRes=44; 
+			iStadium=44; 
 			// Uses the same threshold formula as RedrawImage so the saved file matches the
 			// preview.
-			int intValue = this.scrolTread.Value + 100;
+			int iThreshold = this.scrolTread.Value + 100;
             bool bInverze = chkInverze.Checked;
 
 			Bitmap tempBitmap2;
 			using (tempBitmap2 = new Bitmap(bitmapOld.Width, bitmapOld.Height))
 			{
-			iIntRes=45; 
+			iStadium=45; 
 			using (Graphics G = Graphics.FromImage(tempBitmap2))
 			{
-			iIntRes=46;
+			iStadium=46;
 			G.DrawImage(bitmapOld, new Rectangle(0, 0, tempBitmap2.Width, tempBitmap2.Height), 
 			0, 0, tempBitmap2.Width, tempBitmap2.Height, GraphicsUnit.Pixel);
-			iIntRes=47;
+			iStadium=47;
 			}
-			iIntRes=48;
-            ProcessUsingLockbits(tempBitmap2, intValue,bInverze);
-			iIntRes=49; 
+			iStadium=48;
+            ProcessUsingLockbits(tempBitmap2, iThreshold,bInverze);
+			iStadium=49; 
 			// Saves from the already converted bitmap, so the file holds only black and white
 			// pixels.
 			using (Image image = tempBitmap2)
 			{
-		    iIntRes=50; 
+		    iStadium=50; 
 			if (imgFormat == System.Drawing.Imaging.ImageFormat.Jpeg)
 					{
-					    iIntRes=51;
+					    iStadium=51;
 						frmMain.SaveJpgInQuality(image, sFileName);
 					}
 					else
@@ -480,17 +480,17 @@ namespace Opuntia
 						image.Save(sFileName, imgFormat);
 					}
 			}
-			iIntRes=53; 
+			iStadium=53; 
 			}
-			iIntRes=54; 
+			iStadium=54; 
 			}
-			iIntRes=99;
+			iStadium=99;
 				
 			}catch(Exception Exc){
 				// On failure an empty name is returned; callers such as e-mail and the
 				// later-processing list receive that empty string.
 				sFileName="";
-				frmMain.GetInstance().ShowExceptionMessage("ERROR BlackAndWhite.SaveResultToFile Stadium="+iIntRes.ToString(),Exc);
+				frmMain.GetInstance().ShowExceptionMessage("ERROR BlackAndWhite.SaveResultToFile Stadium="+iStadium.ToString(),Exc);
 			}
 			
 				// The cursor and file-name box are restored on both success and failure.

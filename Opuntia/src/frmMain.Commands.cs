@@ -163,7 +163,7 @@ namespace Opuntia
 				iStadium = 8;
 				sTempFilePath = Path.Combine(sTempFilePath, "Opuntia-webgen");
 				string sTempFilePathOrigBase = sTempFilePath;
-				int iTimeoutSeconds = 0;
+				int iAttempts = 0;
 				do {
 					iStadium = 10;
 					// The tick count makes each name unique per attempt; a name already on disk
@@ -175,8 +175,8 @@ namespace Opuntia
 					}
 					System.Threading.Thread.Sleep(100);
 					iStadium = 11;
-					iTimeoutSeconds++;
-				} while (iTimeoutSeconds <= 500);
+					iAttempts++;
+				} while (iAttempts <= 500);
 				iStadium = 15;
 				// The generator reads this plain-text file line by line. Each line starts with a
 				// keyword, and "Rem" lines are comments. The file must be fully written and closed
@@ -419,19 +419,19 @@ namespace Opuntia
 											// 128×96. Square images keep 128×128.
 											if (imgOrigWork.Width > imgOrigWork.Height) {
 												iStadium = 67;
-												double iThumbRatioV = Convert.ToDouble(imgOrigWork.Height) / Convert.ToDouble(imgOrigWork.Width);
-												iThubSizeH = (int)(this.miThumbSize * iThumbRatioV);
+												double dThumbRatioV = Convert.ToDouble(imgOrigWork.Height) / Convert.ToDouble(imgOrigWork.Width);
+												iThubSizeH = (int)(this.miThumbSize * dThumbRatioV);
 											} else if (imgOrigWork.Height > imgOrigWork.Width) {
 												iStadium = 68;
-												double iThumbRatioH = Convert.ToDouble(imgOrigWork.Width) / Convert.ToDouble(imgOrigWork.Height);
-												iThubSizeW = (int)(this.miThumbSize * iThumbRatioH);
+												double dThumbRatioH = Convert.ToDouble(imgOrigWork.Width) / Convert.ToDouble(imgOrigWork.Height);
+												iThubSizeW = (int)(this.miThumbSize * dThumbRatioH);
 											}
-											Image imgToResize = ResizeMyFotoAsThubnail(imgOrigWork, iThubSizeW, iThubSizeH, miThumbSize);
+											Image imgThumb = ResizeMyFotoAsThubnail(imgOrigWork, iThubSizeW, iThubSizeH, miThumbSize);
 											// The thumbnail's hash code is used as the ImageList
 											// key. IndexOfKey then finds the index to give the
 											// list item.
-											string sHashOfPicture = imgToResize.GetHashCode().ToString();
-											this.imageList1.Images.Add(sHashOfPicture, imgToResize);
+											string sHashOfPicture = imgThumb.GetHashCode().ToString();
+											this.imageList1.Images.Add(sHashOfPicture, imgThumb);
 											int iIndx = imageList1.Images.IndexOfKey(sHashOfPicture);
 											var oNewLVItem = new ListViewItem();
 											oNewLVItem.ImageIndex = iIndx;
@@ -455,9 +455,9 @@ namespace Opuntia
 							iStadium = 23;
 							// The last item, which is the most recently added, gets selected and
 							// focused, and focus moves to the list.
-							int iNotSlctdItem = lstvFiles.Items.Count - 1;
-							lstvFiles.Items[iNotSlctdItem].Selected = true;
-							lstvFiles.Items[iNotSlctdItem].Focused = true;
+							int iLastItem = lstvFiles.Items.Count - 1;
+							lstvFiles.Items[iLastItem].Selected = true;
+							lstvFiles.Items[iLastItem].Focused = true;
 							lstvFiles.Select();
 						}
 					}
@@ -600,12 +600,12 @@ namespace Opuntia
 				// The loop pumps messages so the timed dialog can close itself. The counter only
 				// caps how long this form keeps waiting for it.
 				int iTimeOut_100msec = (iTimeOutInSeconds + 2) * (1000 / iRefresh);
-				int iCommon = 0;
+				int iWaitLoops = 0;
 				while (oShowMsg.Visible) {
 					System.Threading.Thread.Sleep(iRefresh);
 					Application.DoEvents();
-					iCommon++;
-					if (iCommon > iTimeOut_100msec) {
+					iWaitLoops++;
+					if (iWaitLoops > iTimeOut_100msec) {
 						break;
 					}
 				}
@@ -742,13 +742,13 @@ namespace Opuntia
 								}
 								iCntr++;
 								iStadium = 14;
-								string sF1 = (string)oLVI.Tag;
+								string sFileNameWithPath = (string)oLVI.Tag;
 								iStadium = 15;
-								string sRecord = GetExifData(sF1, false, false, true);
+								string sRecord = GetExifData(sFileNameWithPath, false, false, true);
 								// Files that yield an empty EXIF record are left out of the CSV.
 								if (sRecord.Length >= 1) {
 									iStadium = 16;
-									sWtrFile.WriteLine(CsvField(Path.GetFileName(sF1)) + "," + sRecord + "," + CsvField(sF1));
+									sWtrFile.WriteLine(CsvField(Path.GetFileName(sFileNameWithPath)) + "," + sRecord + "," + CsvField(sFileNameWithPath));
 								}
 							}
 						}

@@ -94,7 +94,7 @@ namespace Opuntia {
             this.chkSepia = new System.Windows.Forms.CheckBox();
             this.splitter9 = new System.Windows.Forms.Splitter();
             this.pnlCanvasBetween = new System.Windows.Forms.Panel();
-            this.pnlCanvaspnlCanvasBetween3Down = new System.Windows.Forms.Panel();
+            this.pnl3Between = new System.Windows.Forms.Panel();
             this.pict3Midd = new System.Windows.Forms.PictureBox();
             this.panel2 = new System.Windows.Forms.Panel();
             this.scrlBlur = new System.Windows.Forms.HScrollBar();
@@ -132,7 +132,7 @@ namespace Opuntia {
             this.chkGrey = new System.Windows.Forms.CheckBox();
             this.splitter2 = new System.Windows.Forms.Splitter();
             this.pnlCanvasUp = new System.Windows.Forms.Panel();
-            this.pnlCanvasUp3Up = new System.Windows.Forms.Panel();
+            this.pnl3Up = new System.Windows.Forms.Panel();
             this.pict3Up = new System.Windows.Forms.PictureBox();
             this.panel1 = new System.Windows.Forms.Panel();
             this.scrlContrast = new System.Windows.Forms.HScrollBar();
@@ -244,7 +244,7 @@ namespace Opuntia {
             ((System.ComponentModel.ISupportInitialize)(this.pict1Down)).BeginInit();
             this.panel13.SuspendLayout();
             this.pnlCanvasBetween.SuspendLayout();
-            this.pnlCanvaspnlCanvasBetween3Down.SuspendLayout();
+            this.pnl3Between.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pict3Midd)).BeginInit();
             this.panel2.SuspendLayout();
             this.pnl2Between.SuspendLayout();
@@ -255,7 +255,7 @@ namespace Opuntia {
             this.contextMenuStrip1280grey.SuspendLayout();
             this.panel5.SuspendLayout();
             this.pnlCanvasUp.SuspendLayout();
-            this.pnlCanvasUp3Up.SuspendLayout();
+            this.pnl3Up.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pict3Up)).BeginInit();
             this.panel1.SuspendLayout();
             this.pnl2Up.SuspendLayout();
@@ -1074,7 +1074,7 @@ namespace Opuntia {
             // 
             // pnlCanvasBetween
             // 
-            this.pnlCanvasBetween.Controls.Add(this.pnlCanvaspnlCanvasBetween3Down);
+            this.pnlCanvasBetween.Controls.Add(this.pnl3Between);
             this.pnlCanvasBetween.Controls.Add(this.splitter6);
             this.pnlCanvasBetween.Controls.Add(this.pnl2Between);
             this.pnlCanvasBetween.Controls.Add(this.splitter4);
@@ -1085,15 +1085,15 @@ namespace Opuntia {
             this.pnlCanvasBetween.Size = new System.Drawing.Size(634, 165);
             this.pnlCanvasBetween.TabIndex = 2;
             // 
-            // pnlCanvaspnlCanvasBetween3Down
+            // pnl3Between
             // 
-            this.pnlCanvaspnlCanvasBetween3Down.Controls.Add(this.pict3Midd);
-            this.pnlCanvaspnlCanvasBetween3Down.Controls.Add(this.panel2);
-            this.pnlCanvaspnlCanvasBetween3Down.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.pnlCanvaspnlCanvasBetween3Down.Location = new System.Drawing.Point(408, 0);
-            this.pnlCanvaspnlCanvasBetween3Down.Name = "pnlCanvaspnlCanvasBetween3Down";
-            this.pnlCanvaspnlCanvasBetween3Down.Size = new System.Drawing.Size(226, 165);
-            this.pnlCanvaspnlCanvasBetween3Down.TabIndex = 4;
+            this.pnl3Between.Controls.Add(this.pict3Midd);
+            this.pnl3Between.Controls.Add(this.panel2);
+            this.pnl3Between.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnl3Between.Location = new System.Drawing.Point(408, 0);
+            this.pnl3Between.Name = "pnl3Between";
+            this.pnl3Between.Size = new System.Drawing.Size(226, 165);
+            this.pnl3Between.TabIndex = 4;
             // 
             // pict3Midd
             // 
@@ -1270,7 +1270,7 @@ namespace Opuntia {
             this.resizeImageToolStripMenuItem1,
             this.adaptColorsToolStripMenuItem1,
             this.sendByEmailMenu1280grey});
-            this.contextMenuStrip1280grey.Name = "contextMenuStrip1280";
+            this.contextMenuStrip1280grey.Name = "contextMenuStrip1280grey";
             this.contextMenuStrip1280grey.Size = new System.Drawing.Size(231, 286);
             // 
             // toolStripMenuItemGreyOpen1280
@@ -1441,7 +1441,7 @@ namespace Opuntia {
             // 
             // pnlCanvasUp
             // 
-            this.pnlCanvasUp.Controls.Add(this.pnlCanvasUp3Up);
+            this.pnlCanvasUp.Controls.Add(this.pnl3Up);
             this.pnlCanvasUp.Controls.Add(this.splitter5);
             this.pnlCanvasUp.Controls.Add(this.pnl2Up);
             this.pnlCanvasUp.Controls.Add(this.splitter3);
@@ -1452,15 +1452,15 @@ namespace Opuntia {
             this.pnlCanvasUp.Size = new System.Drawing.Size(634, 146);
             this.pnlCanvasUp.TabIndex = 0;
             // 
-            // pnlCanvasUp3Up
+            // pnl3Up
             // 
-            this.pnlCanvasUp3Up.Controls.Add(this.pict3Up);
-            this.pnlCanvasUp3Up.Controls.Add(this.panel1);
-            this.pnlCanvasUp3Up.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.pnlCanvasUp3Up.Location = new System.Drawing.Point(408, 0);
-            this.pnlCanvasUp3Up.Name = "pnlCanvasUp3Up";
-            this.pnlCanvasUp3Up.Size = new System.Drawing.Size(226, 146);
-            this.pnlCanvasUp3Up.TabIndex = 4;
+            this.pnl3Up.Controls.Add(this.pict3Up);
+            this.pnl3Up.Controls.Add(this.panel1);
+            this.pnl3Up.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnl3Up.Location = new System.Drawing.Point(408, 0);
+            this.pnl3Up.Name = "pnl3Up";
+            this.pnl3Up.Size = new System.Drawing.Size(226, 146);
+            this.pnl3Up.TabIndex = 4;
             // 
             // pict3Up
             // 
@@ -2279,7 +2279,7 @@ namespace Opuntia {
             this.panel13.ResumeLayout(false);
             this.panel13.PerformLayout();
             this.pnlCanvasBetween.ResumeLayout(false);
-            this.pnlCanvaspnlCanvasBetween3Down.ResumeLayout(false);
+            this.pnl3Between.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pict3Midd)).EndInit();
             this.panel2.ResumeLayout(false);
             this.panel2.PerformLayout();
@@ -2293,7 +2293,7 @@ namespace Opuntia {
             this.panel5.ResumeLayout(false);
             this.panel5.PerformLayout();
             this.pnlCanvasUp.ResumeLayout(false);
-            this.pnlCanvasUp3Up.ResumeLayout(false);
+            this.pnl3Up.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.pict3Up)).EndInit();
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();

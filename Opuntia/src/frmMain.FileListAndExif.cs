@@ -30,17 +30,17 @@ namespace Opuntia
                     string sNewName = edtF2.Text.Trim().TrimEnd('\r').TrimEnd('\n').Trim();
                     if (sNewName.Length > 0)
                     {
-                        string sNewFileNameOnly = "";
+                        string sNewFileNameWithPath = "";
                         string sNewExtensionOnly = "";
-                        string sOldFileNameOnly = "";
+                        string sOldFileNameWithPath = "";
 
                         // The Tag of each list item holds the full path of the file; the Text is
                         // only the file name shown to the user.
                         if (bIsLATER && (lstvLater.SelectedItems.Count == 1)) //if edtF2 activayed for later process editing
                         {
-                            sNewFileNameOnly = Path.Combine(Path.GetDirectoryName((string)lstvLater.SelectedItems[0].Tag), sNewName);
+                            sNewFileNameWithPath = Path.Combine(Path.GetDirectoryName((string)lstvLater.SelectedItems[0].Tag), sNewName);
                             sNewExtensionOnly = Path.GetExtension((string)lstvLater.SelectedItems[0].Tag);
-                            sOldFileNameOnly = (string)lstvLater.SelectedItems[0].Tag;
+                            sOldFileNameWithPath = (string)lstvLater.SelectedItems[0].Tag;
                         }
                         else if (bIsLATER && (lstvLater.SelectedItems.Count > 1)) //if edtF2 activayed for later process and there is more files selected
                         {
@@ -54,9 +54,9 @@ namespace Opuntia
                             else
                                 if (drAns == DialogResult.No)
                                 {
-                                    sNewFileNameOnly = Path.Combine(Path.GetDirectoryName((string)lstvLater.SelectedItems[0].Tag), sNewName);
+                                    sNewFileNameWithPath = Path.Combine(Path.GetDirectoryName((string)lstvLater.SelectedItems[0].Tag), sNewName);
                                     sNewExtensionOnly = Path.GetExtension((string)lstvLater.SelectedItems[0].Tag);
-                                    sOldFileNameOnly = (string)lstvLater.SelectedItems[0].Tag;
+                                    sOldFileNameWithPath = (string)lstvLater.SelectedItems[0].Tag;
                                 }
                                 else
                                 {
@@ -77,9 +77,9 @@ namespace Opuntia
                         }
                         else
                         {
-                            sNewFileNameOnly = Path.Combine(Path.GetDirectoryName((string)lstvFiles.SelectedItems[0].Tag), sNewName);
+                            sNewFileNameWithPath = Path.Combine(Path.GetDirectoryName((string)lstvFiles.SelectedItems[0].Tag), sNewName);
                             sNewExtensionOnly = Path.GetExtension((string)lstvFiles.SelectedItems[0].Tag);
-                            sOldFileNameOnly = (string)lstvFiles.SelectedItems[0].Tag;
+                            sOldFileNameWithPath = (string)lstvFiles.SelectedItems[0].Tag;
                         }
 
                         try
@@ -88,20 +88,20 @@ namespace Opuntia
                             // (GetExtension gives "" or just ".") and the old one is longer than
                             // two characters; typing "holiday" for "a.jpg" gives "holiday.jpg",
                             // while typing "holiday.png" keeps ".png".
-                            if (Path.GetExtension(sNewFileNameOnly).Length < 2 && sNewExtensionOnly.Length > 2)
+                            if (Path.GetExtension(sNewFileNameWithPath).Length < 2 && sNewExtensionOnly.Length > 2)
                             {
-                                sNewFileNameOnly += sNewExtensionOnly;
+                                sNewFileNameWithPath += sNewExtensionOnly;
                             }
 
                             // Compares the old path with the new one, so an unchanged name makes no
                             // file operation; a name that differs only in case is still moved, and
                             // the file itself is not taken for an existing target.
-                            if (sOldFileNameOnly != sNewFileNameOnly)
+                            if (sOldFileNameWithPath != sNewFileNameWithPath)
                             {
-                                string sNewFileNameWithoutPath_BAK = "";
+                                string sNewFileNameWithPath_BAK = "";
                                 bool bCanRename = true;
 
-                                if (File.Exists(sNewFileNameOnly) && string.Compare(sOldFileNameOnly, sNewFileNameOnly, true) != 0)
+                                if (File.Exists(sNewFileNameWithPath) && string.Compare(sOldFileNameWithPath, sNewFileNameWithPath, true) != 0)
                                 {
                                     //if file with new name already exists than request for overwrtriting.
                                     if (MessageBox.Show(LangManager.GetInstance().GetText("File already exists. Do you want to overwrite it?"), LangManager.GetInstance().GetText("Question"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
@@ -111,14 +111,14 @@ namespace Opuntia
                                     else
                                     {
                                         //if it exists than I try rename it to .BAK extension than I hould be able to rename old file to new file name
-                                        sNewFileNameWithoutPath_BAK = sNewFileNameOnly + "-" + DateTime.Now.Ticks + sNewFileNameOnly.GetHashCode() + ".BAK";
+                                        sNewFileNameWithPath_BAK = sNewFileNameWithPath + "-" + DateTime.Now.Ticks + sNewFileNameWithPath.GetHashCode() + ".BAK";
                                         // The existing target is moved aside under a unique .BAK
                                         // name rather than deleted, so it survives if the
                                         // following move of the old file throws; the .BAK is
                                         // deleted only after the new name is confirmed to exist.
-                                        File.Move(sNewFileNameOnly, sNewFileNameWithoutPath_BAK);
+                                        File.Move(sNewFileNameWithPath, sNewFileNameWithPath_BAK);
                                         //test if now file with new file exists
-                                        bCanRename = File.Exists(sNewFileNameWithoutPath_BAK);
+                                        bCanRename = File.Exists(sNewFileNameWithPath_BAK);
                                     }
                                 }
 
@@ -137,21 +137,21 @@ namespace Opuntia
                                     // If this move throws, the catch below reports it and any
                                     // .BAK created above stays on disk under its timestamped name;
                                     // the list item keeps its old Tag and Text.
-                                    File.Move(oldNameForFile, sNewFileNameOnly);
+                                    File.Move(oldNameForFile, sNewFileNameWithPath);
 
                                     //check, if now file exists
-                                    if (File.Exists(sNewFileNameOnly))
+                                    if (File.Exists(sNewFileNameWithPath))
                                     {
                                         if (bIsLATER)
                                         {
-                                            lstvLater.SelectedItems[0].Tag = sNewFileNameOnly;
+                                            lstvLater.SelectedItems[0].Tag = sNewFileNameWithPath;
                                         }
                                         else
                                         {
-                                            lstvFiles.SelectedItems[0].Tag = sNewFileNameOnly;
+                                            lstvFiles.SelectedItems[0].Tag = sNewFileNameWithPath;
                                         }
                                         //delete bak file
-                                        if (sNewFileNameWithoutPath_BAK.Length > 0) { File.Delete(sNewFileNameWithoutPath_BAK); }
+                                        if (sNewFileNameWithPath_BAK.Length > 0) { File.Delete(sNewFileNameWithPath_BAK); }
                                         //change text for list
                                         if (bIsLATER)
                                         {
@@ -195,19 +195,19 @@ namespace Opuntia
             {
                 string sNewFileNameCore = sFileNameMask + iNumber.ToString("D4");
                 iNumber++;
-                string sNewFileNameOnly = Path.Combine(Path.GetDirectoryName((string)lvi.Tag), sNewFileNameCore);
+                string sNewFileNameWithPath = Path.Combine(Path.GetDirectoryName((string)lvi.Tag), sNewFileNameCore);
                 string sNewExtensionOnly = Path.GetExtension((string)lvi.Tag);
                 if (sNewExtensionOnly.Length < 1 && sExt1.Length > 0) { sNewExtensionOnly = sExt1; }
                 // A lone "." is not appended as an extension.
                 if (sNewExtensionOnly.Length > 1) 
                 { 
-                    sNewFileNameOnly += sNewExtensionOnly; 
+                    sNewFileNameWithPath += sNewExtensionOnly; 
                 }
 
-                string sNewFileNameWithoutPath_BAK = "";
+                string sNewFileNameWithPath_BAK = "";
 
                 // A file that already has the new name, in any case, is not its own target.
-                if (File.Exists(sNewFileNameOnly) && string.Compare((string)lvi.Tag, sNewFileNameOnly, true) != 0)
+                if (File.Exists(sNewFileNameWithPath) && string.Compare((string)lvi.Tag, sNewFileNameWithPath, true) != 0)
                 {
                     //if file with new name already exists than request for overwrtriting.
                     if (MessageBox.Show(LangManager.GetInstance().GetText("File already exists. Do you want to overwrite it?"), LangManager.GetInstance().GetText("Question"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
@@ -217,10 +217,10 @@ namespace Opuntia
                         continue;
                     }
                     //if it exists than I try rename it to .BAK extension than I hould be able to rename old file to new file name
-                    sNewFileNameWithoutPath_BAK = sNewFileNameOnly + "-" + DateTime.Now.Ticks + sNewFileNameOnly.GetHashCode() + ".BAK";
-                    File.Move(sNewFileNameOnly, sNewFileNameWithoutPath_BAK);
+                    sNewFileNameWithPath_BAK = sNewFileNameWithPath + "-" + DateTime.Now.Ticks + sNewFileNameWithPath.GetHashCode() + ".BAK";
+                    File.Move(sNewFileNameWithPath, sNewFileNameWithPath_BAK);
                     //test if now file with new file exists
-                    if (!File.Exists(sNewFileNameWithoutPath_BAK))
+                    if (!File.Exists(sNewFileNameWithPath_BAK))
                     {
                         continue;
                     }
@@ -229,15 +229,15 @@ namespace Opuntia
                 // There is no try here, so a failing move throws out of the loop to the caller,
                 // which reports it; the remaining files stay unrenamed and a .BAK already created
                 // for this file stays behind.
-                File.Move((string)lvi.Tag, sNewFileNameOnly);                
+                File.Move((string)lvi.Tag, sNewFileNameWithPath);                
 
                 //check, if now file exists
-                if (File.Exists(sNewFileNameOnly))
+                if (File.Exists(sNewFileNameWithPath))
                 {
-                    lvi.Tag = sNewFileNameOnly;
+                    lvi.Tag = sNewFileNameWithPath;
 
                     //delete bak file
-                    if (sNewFileNameWithoutPath_BAK.Length > 0) { File.Delete(sNewFileNameWithoutPath_BAK); }
+                    if (sNewFileNameWithPath_BAK.Length > 0) { File.Delete(sNewFileNameWithPath_BAK); }
 
                     lvi.Text = Path.GetFileName((string)lvi.Tag);
                 }
@@ -562,15 +562,15 @@ namespace Opuntia
                 {
                     // A file that does not exist makes FileInfo.Length throw, so the file
                     // placeholders are read only after the caller has written the file.
-                    FileInfo oURL = new FileInfo(sFileNameDestinJPG);
+                    FileInfo oFileInfo = new FileInfo(sFileNameDestinJPG);
 
-                    if (sText.Contains("^FILEDATETIME^")) { sText = sText.Replace("^FILEDATETIME^", oURL.LastWriteTime.ToString("yyyy-MM-dd HH:mm:ss")); }
-                    if (sText.Contains("^FILELEN^")) { sText = sText.Replace("^FILELEN^", oURL.Length.ToString()); }
-                    if (sText.Contains("^FILESIZE^")) { sText = sText.Replace("^FILESIZE^", oURL.Length.ToString()); }
+                    if (sText.Contains("^FILEDATETIME^")) { sText = sText.Replace("^FILEDATETIME^", oFileInfo.LastWriteTime.ToString("yyyy-MM-dd HH:mm:ss")); }
+                    if (sText.Contains("^FILELEN^")) { sText = sText.Replace("^FILELEN^", oFileInfo.Length.ToString()); }
+                    if (sText.Contains("^FILESIZE^")) { sText = sText.Replace("^FILESIZE^", oFileInfo.Length.ToString()); }
 
                     if (sText.Contains("^FILELENKB^") || sText.Contains("^FILESIZEKB^"))
                     {
-                        int iFileSizeKB = (int)(oURL.Length / 1024);
+                        int iFileSizeKB = (int)(oFileInfo.Length / 1024);
                         // Files under 1 KB report 1 rather than 0.
                         if (iFileSizeKB < 1) { iFileSizeKB = 1; }
 
@@ -584,8 +584,8 @@ namespace Opuntia
                         // MB is shown with one truncated decimal: 2,621,440 bytes is 2.5 MB and
                         // gives "2.5"; with a zero decimal, as for 1,048,576 bytes, only "1" is
                         // shown.
-                        int iOneMB = (int)(oURL.Length / 1048576);
-                        iFileSizeMB = (int)((((float)oURL.Length / (float)1048576) - (float)iOneMB) * 10);
+                        int iOneMB = (int)(oFileInfo.Length / 1048576);
+                        iFileSizeMB = (int)((((float)oFileInfo.Length / (float)1048576) - (float)iOneMB) * 10);
                         string sOneMB = iOneMB.ToString() + "." + iFileSizeMB.ToString();
                         if (iFileSizeMB == 0) { sOneMB = iOneMB.ToString(); }
                         if (sText.Contains("^FILELENMB^")) { sText = sText.Replace("^FILELENMB^", sOneMB); }
@@ -699,8 +699,8 @@ namespace Opuntia
             else
             {
                 //pokud jsou již všechny možné položky zaplněné, tak je musím odstranit tu nejméně používanou
-                int iFullestToDelete = 0;
-                int iFullestToDeleteValue = int.MaxValue;
+                int iLeastUsedIndex = 0;
+                int iLeastUsedCount = int.MaxValue;
 
                 for (int i = 0; i < msFavoritesPath.Length; i++)
                 {
@@ -710,45 +710,45 @@ namespace Opuntia
                         return;
                     }
                     // On equal counts the lowest index wins because the comparison is strict.
-                    if (maFavoritesCount[i] < iFullestToDeleteValue)
+                    if (maFavoritesCount[i] < iLeastUsedCount)
                     {
-                        iFullestToDelete = i;
-                        iFullestToDeleteValue = maFavoritesCount[i];
+                        iLeastUsedIndex = i;
+                        iLeastUsedCount = maFavoritesCount[i];
                     }
                 }
 
-                maFavoritesCount[iFullestToDelete] = 1;
-                msFavoritesPath[iFullestToDelete] = sFolderName;
-                if (iFullestToDelete == 0)
+                maFavoritesCount[iLeastUsedIndex] = 1;
+                msFavoritesPath[iLeastUsedIndex] = sFolderName;
+                if (iLeastUsedIndex == 0)
                 {
                     popupFavorites1.Text = sFolderName;
                     popupFavorites1.Enabled = true;
                 }
                 else
-                    if (iFullestToDelete == 1)
+                    if (iLeastUsedIndex == 1)
                     {
                         popupFavorites2.Text = sFolderName;
                         popupFavorites2.Enabled = true;
                     }
                     else
-                        if (iFullestToDelete == 2)
+                        if (iLeastUsedIndex == 2)
                         {
                             popupFavorites3.Text = sFolderName;
                             popupFavorites3.Enabled = true;
                         }
                         else
-                            if (iFullestToDelete == 3)
+                            if (iLeastUsedIndex == 3)
                             {
                                 popupFavorites4.Text = sFolderName;
                                 popupFavorites4.Enabled = true;
                             }
                             else
-                                if (iFullestToDelete == 4)
+                                if (iLeastUsedIndex == 4)
                                 {
                                     popupFavorites5.Text = sFolderName;
                                     popupFavorites5.Enabled = true;
                                 }
-                                else if (iFullestToDelete == 5)
+                                else if (iLeastUsedIndex == 5)
                                 {
                                     popupFavorites6.Text = sFolderName;
                                     popupFavorites6.Enabled = true;
@@ -996,10 +996,9 @@ namespace Opuntia
             try
             {
                 if (Array.IndexOf(arrImgProperties, iCode) < 0) { return ""; }
-                Encoding ascii = Encoding.ASCII;
                 System.Drawing.Imaging.PropertyItem pi = theImage.GetPropertyItem(iCode);
                 // Len - 1 leaves out the terminating zero byte of the EXIF string.
-                return ascii.GetString(pi.Value, 0, pi.Len - 1).Trim();
+                return Encoding.ASCII.GetString(pi.Value, 0, pi.Len - 1).Trim();
             }
             catch
             {
@@ -1014,8 +1013,7 @@ namespace Opuntia
                 if (Array.IndexOf(arrImgProperties, iCode) < 0) { return ""; }
 
                 // The value is read as a signed 16-bit integer in machine byte order.
-                short v1 = System.BitConverter.ToInt16(theImage.GetPropertyItem(iCode).Value, 0);
-                return v1.ToString();
+                return System.BitConverter.ToInt16(theImage.GetPropertyItem(iCode).Value, 0).ToString();
             }
             catch
             {
@@ -1032,10 +1030,9 @@ namespace Opuntia
                 System.Drawing.Imaging.PropertyItem pi = theImage.GetPropertyItem(iCode);
                 // An EXIF rational is two 32-bit values, numerator then denominator; 1 and 250
                 // give 0.004. A zero denominator gives infinity or NaN instead of an error.
-                int i1 = System.BitConverter.ToInt32(pi.Value, 0);
-                int i2 = System.BitConverter.ToInt32(pi.Value, 4);
-                double d = ((double)i1) / ((double)i2);
-                return d.ToString();
+                int iNumerator = System.BitConverter.ToInt32(pi.Value, 0);
+                int iDenominator = System.BitConverter.ToInt32(pi.Value, 4);
+                return ((double)iNumerator / iDenominator).ToString();
             }
             catch
             {

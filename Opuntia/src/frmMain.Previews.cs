@@ -642,67 +642,67 @@ namespace Opuntia
 
                 //////////////////////////////////////////////////////////////////////////////////7
                 iStadium = 60;
-                System.Drawing.Bitmap bmpUpDr1 = (System.Drawing.Bitmap)this.pict1Midd.Image.Clone();
-                System.Drawing.Bitmap bmpUpDr1Finaly = new System.Drawing.Bitmap(bmpUpDr1.Width, bmpUpDr1.Height);
+                System.Drawing.Bitmap bmpMidd1 = (System.Drawing.Bitmap)this.pict1Midd.Image.Clone();
+                System.Drawing.Bitmap bmpMidd1Finaly = new System.Drawing.Bitmap(bmpMidd1.Width, bmpMidd1.Height);
 
                 // Use Graphics to change Bitmap:
                 iStadium = 61;
-                using (System.Drawing.Graphics gp1ud = System.Drawing.Graphics.FromImage(bmpUpDr1Finaly))
+                using (System.Drawing.Graphics gp1ud = System.Drawing.Graphics.FromImage(bmpMidd1Finaly))
                 {
                     iStadium = 62;
                     // The grey matrix from imageAttributes1Midd is applied here.
-                    gp1ud.DrawImage(this.pict1Midd.Image, new System.Drawing.Rectangle(0, 0, bmpUpDr1Finaly.Width, bmpUpDr1Finaly.Height), 0, 0, bmpUpDr1Finaly.Width, bmpUpDr1Finaly.Height, System.Drawing.GraphicsUnit.Pixel, this.imageAttributes1Midd);
+                    gp1ud.DrawImage(this.pict1Midd.Image, new System.Drawing.Rectangle(0, 0, bmpMidd1Finaly.Width, bmpMidd1Finaly.Height), 0, 0, bmpMidd1Finaly.Width, bmpMidd1Finaly.Height, System.Drawing.GraphicsUnit.Pixel, this.imageAttributes1Midd);
                     iStadium = 63;
                 }
 
                 iStadium = 64;
                 this.pict1Midd.Image.Dispose();
                 iStadium = 65;
-                this.pict1Midd.Image = bmpUpDr1Finaly;
+                this.pict1Midd.Image = bmpMidd1Finaly;
 
-                bmpUpDr1.Dispose();
+                bmpMidd1.Dispose();
                 ///////////////////////////////////////////////////////////////////////////////////////
 
                 iStadium = 70;
-                System.Drawing.Bitmap bmpUpDr2 = (System.Drawing.Bitmap)this.pict2Midd.Image.Clone();
-                System.Drawing.Bitmap bmpUpDr2Finaly = new System.Drawing.Bitmap(bmpUpDr2.Width, bmpUpDr2.Height);
+                System.Drawing.Bitmap bmpMidd2 = (System.Drawing.Bitmap)this.pict2Midd.Image.Clone();
+                System.Drawing.Bitmap bmpMidd2Finaly = new System.Drawing.Bitmap(bmpMidd2.Width, bmpMidd2.Height);
 
                 // Use Graphics to change Bitmap:
                 iStadium = 71;
-                using (System.Drawing.Graphics gp2ud = System.Drawing.Graphics.FromImage(bmpUpDr2Finaly))
+                using (System.Drawing.Graphics gp2ud = System.Drawing.Graphics.FromImage(bmpMidd2Finaly))
                 {
                     iStadium = 72;
                     // The red-blue matrix from imageAttributes2Midd is applied here.
-                    gp2ud.DrawImage(this.pict2Midd.Image, new System.Drawing.Rectangle(0, 0, bmpUpDr2Finaly.Width, bmpUpDr2Finaly.Height), 0, 0, bmpUpDr2Finaly.Width, bmpUpDr2Finaly.Height, System.Drawing.GraphicsUnit.Pixel, this.imageAttributes2Midd);
+                    gp2ud.DrawImage(this.pict2Midd.Image, new System.Drawing.Rectangle(0, 0, bmpMidd2Finaly.Width, bmpMidd2Finaly.Height), 0, 0, bmpMidd2Finaly.Width, bmpMidd2Finaly.Height, System.Drawing.GraphicsUnit.Pixel, this.imageAttributes2Midd);
                     iStadium = 73;
                 }
 
                 iStadium = 74;
                 this.pict2Midd.Image.Dispose();
                 iStadium = 75;
-                this.pict2Midd.Image = bmpUpDr2Finaly;
+                this.pict2Midd.Image = bmpMidd2Finaly;
 
-                bmpUpDr2.Dispose();
+                bmpMidd2.Dispose();
 
                 ////////////////////////////////////
                 iStadium = 80;
-                System.Drawing.Bitmap bmpUpDr3 = (System.Drawing.Bitmap)this.pict3Midd.Image.Clone();
-                System.Drawing.Bitmap bmpUpDr3Finaly = new System.Drawing.Bitmap(bmpUpDr3.Width, bmpUpDr3.Height);
+                System.Drawing.Bitmap bmpMidd3 = (System.Drawing.Bitmap)this.pict3Midd.Image.Clone();
+                System.Drawing.Bitmap bmpMidd3Finaly = new System.Drawing.Bitmap(bmpMidd3.Width, bmpMidd3.Height);
 
                 // Use Graphics to change Bitmap:
                 iStadium = 81;
-                using (System.Drawing.Graphics gp1ud = System.Drawing.Graphics.FromImage(bmpUpDr3Finaly))
+                using (System.Drawing.Graphics gp1ud = System.Drawing.Graphics.FromImage(bmpMidd3Finaly))
                 {
                     iStadium = 80;
                     // The blur box gets a plain copy with no image attributes. Its effect comes
                     // from GaussianBlur below.
-                    gp1ud.DrawImage(this.pict3Midd.Image, new System.Drawing.Rectangle(0, 0, bmpUpDr3Finaly.Width, bmpUpDr3Finaly.Height), 0, 0, bmpUpDr3Finaly.Width, bmpUpDr3Finaly.Height, System.Drawing.GraphicsUnit.Pixel);
+                    gp1ud.DrawImage(this.pict3Midd.Image, new System.Drawing.Rectangle(0, 0, bmpMidd3Finaly.Width, bmpMidd3Finaly.Height), 0, 0, bmpMidd3Finaly.Width, bmpMidd3Finaly.Height, System.Drawing.GraphicsUnit.Pixel);
                     iStadium = 81;
                 }
 
                 // Then apply the GaussianBlur ->
                 iStadium = 82;
-                GaussianBlur GB = new GaussianBlur(bmpUpDr3Finaly);
+                GaussianBlur GB = new GaussianBlur(bmpMidd3Finaly);
                 // The blur strength is the scrollbar value as it stands, because this box has no
                 // image attributes.
                 System.Drawing.Bitmap bmpGaussian = GB.Process(this.scrlBlur.Value);
@@ -715,8 +715,8 @@ namespace Opuntia
                 this.pict3Midd.Image = bmpGaussian;
 
                 iStadium = 85;
-                bmpUpDr3Finaly.Dispose();
-                bmpUpDr3.Dispose();
+                bmpMidd3Finaly.Dispose();
+                bmpMidd3.Dispose();
 
                 /////////////////////////////////////
                 iStadium = 90;
@@ -781,7 +781,7 @@ namespace Opuntia
                     // fully transparent to the chosen button colour at alpha
                     // scrollFadingWidth.Value. Color.FromArgb throws unless that alpha is between
                     // 0 and 255.
-                    System.Drawing.Drawing2D.LinearGradientBrush myBr = new System.Drawing.Drawing2D.LinearGradientBrush(rcRect, System.Drawing.Color.FromArgb(0, 0, 0, 0), System.Drawing.Color.FromArgb(this.scrollFadingWidth.Value, (int)this.btnOpenColorDlg.BackColor.R, (int)this.btnOpenColorDlg.BackColor.G, (int)this.btnOpenColorDlg.BackColor.B), 0.0F, false);
+                    System.Drawing.Drawing2D.LinearGradientBrush myBr = new System.Drawing.Drawing2D.LinearGradientBrush(rcRect, System.Drawing.Color.FromArgb(0, 0, 0, 0), System.Drawing.Color.FromArgb(this.scrollFadingWidth.Value, this.btnOpenColorDlg.BackColor.R, this.btnOpenColorDlg.BackColor.G, this.btnOpenColorDlg.BackColor.B), 0.0F, false);
 
                     iStadium = 115;
                     // Third fill the rectangle :
@@ -908,20 +908,20 @@ namespace Opuntia
 
             // When unticked, the matrix is rebuilt with this fixed value instead of the slider's
             // value.
-            float gamma = 0.5F;
+            float fValue = 0.5F;
 
             if (this.chkBright.Checked)
             {
                 // The slider value is read in hundredths. For example, 150 gives 1.5, shown as
                 // "1.5" through "f1".
-                gamma = this.scrlBright.Value / 100F;
+                fValue = this.scrlBright.Value / 100F;
             }
 
             // The matrix is replaced on the shared attributes object, which LoadOneImageFile also
             // uses. A later load keeps this setting.
-            this.imageAttributes2Up.SetColorMatrix(new System.Drawing.Imaging.ColorMatrix(MatrixMaster.GetMatrix(EMatrixType.Brightness, gamma)), System.Drawing.Imaging.ColorMatrixFlag.Default, System.Drawing.Imaging.ColorAdjustType.Bitmap);
+            this.imageAttributes2Up.SetColorMatrix(new System.Drawing.Imaging.ColorMatrix(MatrixMaster.GetMatrix(EMatrixType.Brightness, fValue)), System.Drawing.Imaging.ColorMatrixFlag.Default, System.Drawing.Imaging.ColorAdjustType.Bitmap);
 
-            this.lblValBright.Text = gamma.ToString("f1");
+            this.lblValBright.Text = fValue.ToString("f1");
 
             // The box is redrawn from the clean scaled image, so the new matrix replaces the old
             // effect rather than adding to it.
@@ -937,11 +937,11 @@ namespace Opuntia
         {
             // The scroll event rebuilds the matrix on every move. The checkbox is not checked
             // here, because the slider is disabled while the box is unticked.
-            float gamma = this.scrlBright.Value / 100F;
+            float fValue = this.scrlBright.Value / 100F;
 
-            this.imageAttributes2Up.SetColorMatrix(new System.Drawing.Imaging.ColorMatrix(MatrixMaster.GetMatrix(EMatrixType.Brightness, gamma)), System.Drawing.Imaging.ColorMatrixFlag.Default, System.Drawing.Imaging.ColorAdjustType.Bitmap);
+            this.imageAttributes2Up.SetColorMatrix(new System.Drawing.Imaging.ColorMatrix(MatrixMaster.GetMatrix(EMatrixType.Brightness, fValue)), System.Drawing.Imaging.ColorMatrixFlag.Default, System.Drawing.Imaging.ColorAdjustType.Bitmap);
 
-            this.lblValBright.Text = gamma.ToString("f1");
+            this.lblValBright.Text = fValue.ToString("f1");
 
             RedrawImage(this.pict2Up, this.imageAttributes2Up);
         }
@@ -956,16 +956,16 @@ namespace Opuntia
             this.scrlContrast.Enabled = this.chkContast.Checked;
 
             // The unticked contrast value is 0.3, set on imageAttributes3Up.
-            float gamma = 0.3f;
+            float fValue = 0.3f;
 
             if (this.chkContast.Checked)
             {
-                gamma = this.scrlContrast.Value / 100F;
+                fValue = this.scrlContrast.Value / 100F;
             }
 
-            this.imageAttributes3Up.SetColorMatrix(new System.Drawing.Imaging.ColorMatrix(MatrixMaster.GetMatrix(EMatrixType.Contrast, gamma)), System.Drawing.Imaging.ColorMatrixFlag.Default, System.Drawing.Imaging.ColorAdjustType.Bitmap);
+            this.imageAttributes3Up.SetColorMatrix(new System.Drawing.Imaging.ColorMatrix(MatrixMaster.GetMatrix(EMatrixType.Contrast, fValue)), System.Drawing.Imaging.ColorMatrixFlag.Default, System.Drawing.Imaging.ColorAdjustType.Bitmap);
 
-            this.lblValContrast.Text = gamma.ToString("f1");
+            this.lblValContrast.Text = fValue.ToString("f1");
 
             RedrawImage(this.pict3Up, this.imageAttributes3Up);
         }
@@ -977,11 +977,11 @@ namespace Opuntia
         /// <param name="e"></param>
         private void scrlContrast_Scroll(object sender, System.Windows.Forms.ScrollEventArgs e)
         {
-            float gamma = this.scrlContrast.Value / 100F;
+            float fValue = this.scrlContrast.Value / 100F;
 
-            this.imageAttributes3Up.SetColorMatrix(new System.Drawing.Imaging.ColorMatrix(MatrixMaster.GetMatrix(EMatrixType.Contrast, gamma)), System.Drawing.Imaging.ColorMatrixFlag.Default, System.Drawing.Imaging.ColorAdjustType.Bitmap);
+            this.imageAttributes3Up.SetColorMatrix(new System.Drawing.Imaging.ColorMatrix(MatrixMaster.GetMatrix(EMatrixType.Contrast, fValue)), System.Drawing.Imaging.ColorMatrixFlag.Default, System.Drawing.Imaging.ColorAdjustType.Bitmap);
 
-            this.lblValContrast.Text = gamma.ToString("f1");
+            this.lblValContrast.Text = fValue.ToString("f1");
 
             RedrawImage(this.pict3Up, this.imageAttributes3Up);
         }
@@ -996,16 +996,16 @@ namespace Opuntia
             this.scrlGrey.Enabled = this.chkGrey.Checked;
 
             // When unticked, the grey matrix is built with 0.
-            float gamma = 0f;
+            float fValue = 0f;
 
             if (this.chkGrey.Checked)
             {
-                gamma = this.scrlGrey.Value / 100F;
+                fValue = this.scrlGrey.Value / 100F;
             }
 
-            this.imageAttributes1Midd.SetColorMatrix(new System.Drawing.Imaging.ColorMatrix(MatrixMaster.GetMatrix(EMatrixType.Grayscale, gamma)), System.Drawing.Imaging.ColorMatrixFlag.Default, System.Drawing.Imaging.ColorAdjustType.Bitmap);
+            this.imageAttributes1Midd.SetColorMatrix(new System.Drawing.Imaging.ColorMatrix(MatrixMaster.GetMatrix(EMatrixType.Grayscale, fValue)), System.Drawing.Imaging.ColorMatrixFlag.Default, System.Drawing.Imaging.ColorAdjustType.Bitmap);
 
-            this.lblValGrey.Text = gamma.ToString("f1");
+            this.lblValGrey.Text = fValue.ToString("f1");
 
             RedrawImage(this.pict1Midd, this.imageAttributes1Midd);
         }
@@ -1017,10 +1017,10 @@ namespace Opuntia
         /// <param name="e"></param>
         private void scrlGrey_Scroll(object sender, System.Windows.Forms.ScrollEventArgs e)
         {
-            float gamma = this.scrlGrey.Value / 100F;
-            this.imageAttributes1Midd.SetColorMatrix(new System.Drawing.Imaging.ColorMatrix(MatrixMaster.GetMatrix(EMatrixType.Grayscale, gamma)), System.Drawing.Imaging.ColorMatrixFlag.Default, System.Drawing.Imaging.ColorAdjustType.Bitmap);
+            float fValue = this.scrlGrey.Value / 100F;
+            this.imageAttributes1Midd.SetColorMatrix(new System.Drawing.Imaging.ColorMatrix(MatrixMaster.GetMatrix(EMatrixType.Grayscale, fValue)), System.Drawing.Imaging.ColorMatrixFlag.Default, System.Drawing.Imaging.ColorAdjustType.Bitmap);
 
-            this.lblValGrey.Text = gamma.ToString("f1");
+            this.lblValGrey.Text = fValue.ToString("f1");
 
             RedrawImage(this.pict1Midd, this.imageAttributes1Midd);
         }
@@ -1035,16 +1035,16 @@ namespace Opuntia
             this.scrlRedBlue.Enabled = this.chkRedBlue.Checked;
 
             // When unticked, the red-blue matrix is built with 0.
-            float gamma = 0f;
+            float fValue = 0f;
 
             if (this.chkRedBlue.Checked)
             {
-                gamma = this.scrlRedBlue.Value / 100F;
+                fValue = this.scrlRedBlue.Value / 100F;
             }
 
-            this.imageAttributes2Midd.SetColorMatrix(new System.Drawing.Imaging.ColorMatrix(MatrixMaster.GetMatrix(EMatrixType.RedBlueFilter, gamma)), System.Drawing.Imaging.ColorMatrixFlag.Default, System.Drawing.Imaging.ColorAdjustType.Bitmap);
+            this.imageAttributes2Midd.SetColorMatrix(new System.Drawing.Imaging.ColorMatrix(MatrixMaster.GetMatrix(EMatrixType.RedBlueFilter, fValue)), System.Drawing.Imaging.ColorMatrixFlag.Default, System.Drawing.Imaging.ColorAdjustType.Bitmap);
 
-            this.lblValRedBlue.Text = gamma.ToString("f1");
+            this.lblValRedBlue.Text = fValue.ToString("f1");
 
             RedrawImage(this.pict2Midd, this.imageAttributes2Midd);
         }
@@ -1056,11 +1056,11 @@ namespace Opuntia
         /// <param name="e"></param>
         private void scrlRedBlue_Scroll(object sender, System.Windows.Forms.ScrollEventArgs e)
         {
-            float gamma = this.scrlRedBlue.Value / 100F;
+            float fValue = this.scrlRedBlue.Value / 100F;
 
-            this.imageAttributes2Midd.SetColorMatrix(new System.Drawing.Imaging.ColorMatrix(MatrixMaster.GetMatrix(EMatrixType.RedBlueFilter, gamma)), System.Drawing.Imaging.ColorMatrixFlag.Default, System.Drawing.Imaging.ColorAdjustType.Bitmap);
+            this.imageAttributes2Midd.SetColorMatrix(new System.Drawing.Imaging.ColorMatrix(MatrixMaster.GetMatrix(EMatrixType.RedBlueFilter, fValue)), System.Drawing.Imaging.ColorMatrixFlag.Default, System.Drawing.Imaging.ColorAdjustType.Bitmap);
 
-            this.lblValRedBlue.Text = gamma.ToString("f1");
+            this.lblValRedBlue.Text = fValue.ToString("f1");
 
             RedrawImage(this.pict2Midd, this.imageAttributes2Midd);
         }
@@ -1075,16 +1075,16 @@ namespace Opuntia
             this.scrlSepia.Enabled = this.chkSepia.Checked;
 
             // When unticked, the sepia matrix is built with 0.
-            float gamma = 0f;
+            float fValue = 0f;
 
             if (this.chkSepia.Checked)
             {
-                gamma = this.scrlSepia.Value / 100F;
+                fValue = this.scrlSepia.Value / 100F;
             }
 
-            this.imageAttributes1Down.SetColorMatrix(new System.Drawing.Imaging.ColorMatrix(MatrixMaster.GetMatrix(EMatrixType.Sepia, gamma)), System.Drawing.Imaging.ColorMatrixFlag.Default, System.Drawing.Imaging.ColorAdjustType.Bitmap);
+            this.imageAttributes1Down.SetColorMatrix(new System.Drawing.Imaging.ColorMatrix(MatrixMaster.GetMatrix(EMatrixType.Sepia, fValue)), System.Drawing.Imaging.ColorMatrixFlag.Default, System.Drawing.Imaging.ColorAdjustType.Bitmap);
 
-            this.lblValSepia.Text = gamma.ToString("f1");
+            this.lblValSepia.Text = fValue.ToString("f1");
 
             RedrawImage(this.pict1Down, this.imageAttributes1Down);
         }
@@ -1096,11 +1096,11 @@ namespace Opuntia
         /// <param name="e"></param>
         private void scrlSepia_Scroll(object sender, System.Windows.Forms.ScrollEventArgs e)
         {
-            float gamma = this.scrlSepia.Value / 100F;
+            float fValue = this.scrlSepia.Value / 100F;
 
-            this.imageAttributes1Down.SetColorMatrix(new System.Drawing.Imaging.ColorMatrix(MatrixMaster.GetMatrix(EMatrixType.Sepia, gamma)), System.Drawing.Imaging.ColorMatrixFlag.Default, System.Drawing.Imaging.ColorAdjustType.Bitmap);
+            this.imageAttributes1Down.SetColorMatrix(new System.Drawing.Imaging.ColorMatrix(MatrixMaster.GetMatrix(EMatrixType.Sepia, fValue)), System.Drawing.Imaging.ColorMatrixFlag.Default, System.Drawing.Imaging.ColorAdjustType.Bitmap);
 
-            this.lblValSepia.Text = gamma.ToString("f1");
+            this.lblValSepia.Text = fValue.ToString("f1");
 
             RedrawImage(this.pict1Down, this.imageAttributes1Down);
         }
@@ -1115,17 +1115,17 @@ namespace Opuntia
             this.scrlNegative.Enabled = this.chkNegative.Checked;
 
             // When unticked, the invert matrix is built with 1.
-            float gamma = 1f;
+            float fValue = 1f;
 
             if (this.chkNegative.Checked)
             {
                 // For example, a slider at 40 gives 0.4.
-                gamma = this.scrlNegative.Value / 100F;
+                fValue = this.scrlNegative.Value / 100F;
             }
 
-            this.imageAttributes2Down.SetColorMatrix(new System.Drawing.Imaging.ColorMatrix(MatrixMaster.GetMatrix(EMatrixType.InvertColors, gamma)), System.Drawing.Imaging.ColorMatrixFlag.Default, System.Drawing.Imaging.ColorAdjustType.Bitmap);
+            this.imageAttributes2Down.SetColorMatrix(new System.Drawing.Imaging.ColorMatrix(MatrixMaster.GetMatrix(EMatrixType.InvertColors, fValue)), System.Drawing.Imaging.ColorMatrixFlag.Default, System.Drawing.Imaging.ColorAdjustType.Bitmap);
 
-            this.lblValNegative.Text = gamma.ToString("f1");
+            this.lblValNegative.Text = fValue.ToString("f1");
 
             RedrawImage(this.pict2Down, this.imageAttributes2Down);
         }
@@ -1137,11 +1137,11 @@ namespace Opuntia
         /// <param name="e"></param>
         private void scrlNegative_Scroll(object sender, System.Windows.Forms.ScrollEventArgs e)
         {
-            float gamma = this.scrlNegative.Value / 100F;
+            float fValue = this.scrlNegative.Value / 100F;
 
-            this.imageAttributes2Down.SetColorMatrix(new System.Drawing.Imaging.ColorMatrix(MatrixMaster.GetMatrix(EMatrixType.InvertColors, gamma)), System.Drawing.Imaging.ColorMatrixFlag.Default, System.Drawing.Imaging.ColorAdjustType.Bitmap);
+            this.imageAttributes2Down.SetColorMatrix(new System.Drawing.Imaging.ColorMatrix(MatrixMaster.GetMatrix(EMatrixType.InvertColors, fValue)), System.Drawing.Imaging.ColorMatrixFlag.Default, System.Drawing.Imaging.ColorAdjustType.Bitmap);
 
-            this.lblValNegative.Text = gamma.ToString("f1");
+            this.lblValNegative.Text = fValue.ToString("f1");
 
             RedrawImage(this.pict2Down, this.imageAttributes2Down);
         }

@@ -256,15 +256,15 @@ namespace Opuntia
         /// </summary>
         private void ShowRuleOfThirds()
         {
-            int iWa = 0;
-            int iWh = 0;
+            int iThirdW = 0;
+            int iThirdH = 0;
             int iStroke = 0;
 
-            iWa = pict1280.Image.Width / 3;
-            iWh = pict1280.Image.Height / 3;          
+            iThirdW = pict1280.Image.Width / 3;
+            iThirdH = pict1280.Image.Height / 3;          
             // A picture smaller than 3 pixels on a side has no room for thirds, so nothing is
             // drawn.
-            if (iWa < 1 || iWh < 1) { return; }
+            if (iThirdW < 1 || iThirdH < 1) { return; }
 
             iStroke = pict1280.Image.Width > pict1280.Image.Height ? pict1280.Image.Width : pict1280.Image.Height;
             iStroke = (int)((float)iStroke * 0.005f);
@@ -272,14 +272,14 @@ namespace Opuntia
            
             // pict1Up is left out, so the full-size picture that gets saved never carries the
             // guide lines.
-            DrawRuleOfThirdLines(pict2Up, iWa, iWh, iStroke);
-            DrawRuleOfThirdLines(pict3Up, iWa, iWh, iStroke);
-            DrawRuleOfThirdLines(pict1Midd, iWa, iWh, iStroke);
-            DrawRuleOfThirdLines(pict2Midd, iWa, iWh, iStroke);
-            DrawRuleOfThirdLines(pict3Midd, iWa, iWh, iStroke);
-            DrawRuleOfThirdLines(pict1Down, iWa, iWh, iStroke);
-            DrawRuleOfThirdLines(pict2Down, iWa, iWh, iStroke);
-            DrawRuleOfThirdLines(pict3Down, iWa, iWh, iStroke);
+            DrawRuleOfThirdLines(pict2Up, iThirdW, iThirdH, iStroke);
+            DrawRuleOfThirdLines(pict3Up, iThirdW, iThirdH, iStroke);
+            DrawRuleOfThirdLines(pict1Midd, iThirdW, iThirdH, iStroke);
+            DrawRuleOfThirdLines(pict2Midd, iThirdW, iThirdH, iStroke);
+            DrawRuleOfThirdLines(pict3Midd, iThirdW, iThirdH, iStroke);
+            DrawRuleOfThirdLines(pict1Down, iThirdW, iThirdH, iStroke);
+            DrawRuleOfThirdLines(pict2Down, iThirdW, iThirdH, iStroke);
+            DrawRuleOfThirdLines(pict3Down, iThirdW, iThirdH, iStroke);
         }
         /// <summary>
         /// Draws onto the preview's bitmap itself, which changes the pixels, so the lines are saved
@@ -399,7 +399,7 @@ namespace Opuntia
                     // In preview mode the graphics origin does not include the printer's hard
                     // margins, so it is shifted by the printable-area offset to make the preview
                     // match the printed page.
-                    graph.TranslateTransform(((float)(printableArea.X)), ((float)(printableArea.Y))); //this is necessary to draw preview correctly
+                    graph.TranslateTransform(printableArea.X, printableArea.Y); //this is necessary to draw preview correctly
                 }
 
                 iMyStadium = 5;
@@ -416,7 +416,7 @@ namespace Opuntia
 
                 // The box is one unit smaller than the floored area so the right and bottom edges
                 // stay inside the printable region.
-                System.Drawing.Rectangle rectDest = new System.Drawing.Rectangle(0, 0, (int)(iWidth_forced - 1), (int)(iHeight_forced - 1));
+                System.Drawing.Rectangle rectDest = new System.Drawing.Rectangle(0, 0, iWidth_forced - 1, iHeight_forced - 1);
                 iMyStadium = 21; //forced or orginal pic size
                 // Fits the picture inside the page and keeps its aspect ratio. If the picture is
                 // wider than the page, the width stays and the height shrinks: a 4000x2000 image

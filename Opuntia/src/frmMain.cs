@@ -81,10 +81,10 @@ namespace Opuntia
         private Panel pnl1Up;
         private FolderBrowserDialog folderBrowserDialog1;
         private ImageList imageList1;
-        private Panel pnlCanvaspnlCanvasBetween3Down;
+        private Panel pnl3Between;
         private PictureBox pict3Midd;
         private Panel panel2;
-        private Panel pnlCanvasUp3Up;
+        private Panel pnl3Up;
         private PictureBox pict3Up;
         private Panel panel1;
         private PictureBox pict2Up;

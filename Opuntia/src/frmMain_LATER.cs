@@ -542,18 +542,18 @@ namespace Opuntia
                 iStadium = 1;
                 PrintDocument pd = (PrintDocument)sender;
                 iStadium = 2;
-                RectangleF r = (RectangleF)e.MarginBounds;
+                RectangleF rMargin = e.MarginBounds;
                 iStadium = 3;
-                RectangleF r_ = (RectangleF)e.PageSettings.PrintableArea;
+                RectangleF rPrintable = e.PageSettings.PrintableArea;
                 iStadium = 4;
                 // For preview, drawing is shifted by the printable-area origin.
                 if (printAction == PrintAction.PrintToPreview)
                 {
-                    g.TranslateTransform(r_.X, r_.Y);
+                    g.TranslateTransform(rPrintable.X, rPrintable.Y);
                 }
                 iStadium = 5;
-                int iCX = (int)Math.Floor((pd.OriginAtMargins ? r.Width : (e.PageSettings.Landscape ? r_.Height : r_.Width)));
-                int iCY = (int)Math.Floor((pd.OriginAtMargins ? r.Height : (e.PageSettings.Landscape ? r_.Width : r_.Height)));
+                int iCX = (int)Math.Floor((pd.OriginAtMargins ? rMargin.Width : (e.PageSettings.Landscape ? rPrintable.Height : rPrintable.Width)));
+                int iCY = (int)Math.Floor((pd.OriginAtMargins ? rMargin.Height : (e.PageSettings.Landscape ? rPrintable.Width : rPrintable.Height)));
                 iStadium = 7;
 
                 //----
@@ -650,7 +650,7 @@ namespace Opuntia
         void LaterZiping(ref List<string> asLaterZipFileNames)
         {
             int iStadium = 0;
-            string sOldSelectedLang = txtInfoBottom.Text;
+            string sOldInfoText = txtInfoBottom.Text;
             Color OldColor = txtInfoBottom.BackColor;
             Cursor oOldCursor = this.Cursor;
             try
@@ -687,7 +687,7 @@ namespace Opuntia
                     {
                         iStadium = 4;
                         //using Store (no compression) mode
-                        ZipStorer.Compression changeComression = ZipStorer.Compression.Store;
+                        ZipStorer.Compression eCompression = ZipStorer.Compression.Store;
                         // Entry names are stored as UTF-8 so that non-ASCII file names keep their
                         // characters.
                         zip.EncodeUTF8 = true;
@@ -714,13 +714,13 @@ namespace Opuntia
                             Application.DoEvents();
                             //----
                             iStadium = 9;
-                            zip.AddFile(changeComression, s, Path.GetFileName(s), "");
+                            zip.AddFile(eCompression, s, Path.GetFileName(s), "");
                         }
                         iStadium = 12;
                     }
                     //----
                     iStadium = 13;
-                    txtInfoBottom.Text = sOldSelectedLang;
+                    txtInfoBottom.Text = sOldInfoText;
                     iStadium = 14;
                     MessageBox.Show(LangManager.GetInstance().GetText("ZIP file has been succesfully created!") + "\r\n" + LangManager.GetInstance().GetText("File") + ": " + sFileName, LangManager.GetInstance().GetText("Info"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
@@ -767,7 +767,7 @@ namespace Opuntia
         void LaterCopyFile(ref List<string> asLaterCopyFileNames)
         {
             int iStadium = 0;
-            string sOldSelectedLang = txtInfoBottom.Text;
+            string sOldInfoText = txtInfoBottom.Text;
             Color OldColor = txtInfoBottom.BackColor;
             Cursor oOldCursor = this.Cursor;
             try
@@ -835,7 +835,7 @@ namespace Opuntia
                             File.Copy(s, sDestination, true);
                         }
                         iStadium = 13;
-                        txtInfoBottom.Text = sOldSelectedLang;
+                        txtInfoBottom.Text = sOldInfoText;
                         iStadium = 14;
                         MessageBox.Show(LangManager.GetInstance().GetText("Copying successfully finished!") + "\r\n" + LangManager.GetInstance().GetText("Folder") + ": " + msLastPathLaterCopy, LangManager.GetInstance().GetText("Info"), MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }

@@ -514,8 +514,8 @@ namespace Opuntia
                     fMult = 1 - fMult;
                 else
                     fMult = 1 + fMult;
-                miPercentW = (int)(((float)(pictPreview.Image.Width * fMult)));
-                miPercentH = (int)(((float)(pictPreview.Image.Height * fMult)));
+                miPercentW = (int)(pictPreview.Image.Width * fMult);
+                miPercentH = (int)(pictPreview.Image.Height * fMult);
             }
             lblPercent.Text = "% .... " + LangManager.GetInstance().GetText("?? x ## px.").Replace("??", miPercentW.ToString()).Replace("##", miPercentH.ToString());
             string s1 = "";
@@ -653,7 +653,7 @@ namespace Opuntia
                 {
                     // Example: a 4000x3000 image gives 1280/4000*3000 = 960. The labels keep
                     // showing 0 when the image has a zero edge.
-                    iCalc = (int)((float)(1280) / iLonger * iShorter);
+                    iCalc = (int)(1280f / iLonger * iShorter);
                     miLonger1280 = iCalc;
 
                 }
@@ -662,7 +662,7 @@ namespace Opuntia
                 iCalc = 0;
                 if (iLonger > 0)
                 {
-                    iCalc = (int)((float)(640) / iLonger * iShorter);
+                    iCalc = (int)(640f / iLonger * iShorter);
                     miLonger640 = iCalc;
                 }
                 radioLongerTo640.Text = LangManager.GetInstance().GetText("Longer size to 640 pixels ... shorter will be ?? px.").Replace("??", iCalc.ToString());
@@ -671,7 +671,7 @@ namespace Opuntia
                 iCalc = 0;
                 if (iLonger > 0)
                 {
-                    iCalc = (int)((float)(480) / iLonger * iShorter);
+                    iCalc = (int)(480f / iLonger * iShorter);
                     miLonger480 = iCalc;
                 }
                 radioLongerTo480.Text = LangManager.GetInstance().GetText("Longer size to 480 pixels ... shorter will be ?? px.").Replace("??", iCalc.ToString());
@@ -681,7 +681,7 @@ namespace Opuntia
                 if (iShorter > 0)
                 {
                     // Example: 4000x3000 gives 1280/3000*4000 = 1706, truncated from 1706.67.
-                    iCalc = (int)((float)(1280) / iShorter * iLonger);
+                    iCalc = (int)(1280f / iShorter * iLonger);
                     miShorter1280 = iCalc;
 
                 }
@@ -690,7 +690,7 @@ namespace Opuntia
                 iCalc = 0;
                 if (iShorter > 0)
                 {
-                    iCalc = (int)((float)(640) / iShorter * iLonger);
+                    iCalc = (int)(640f / iShorter * iLonger);
                     miShorter640 = iCalc;
                 }
                 radioShorterTo640.Text = LangManager.GetInstance().GetText("Shorter size to 640 pixels ... longer will be ?? px.").Replace("??", iCalc.ToString());
@@ -700,7 +700,7 @@ namespace Opuntia
                 if (iShorter > 0)
                 {
 
-                    iCalc = (int)((float)(480) / iShorter * iLonger);
+                    iCalc = (int)(480f / iShorter * iLonger);
                     miShorter480 = iCalc;
                 }
                 radioShorterTo480.Text = LangManager.GetInstance().GetText("Shorter size to 480 pixels ... longer will be ?? px.").Replace("??", iCalc.ToString());
@@ -1013,9 +1013,10 @@ namespace Opuntia
                 using (Image bmpResult = frmMain.ResizeMyFoto(pictPreview.Image, iFinalWidth, iFinalHeight))
                 {
                     stadium = 51;
-                    // A reference comparison. ifmt was assigned straight from ImageFormat.Jpeg
-                    // above, so JPEG output takes the quality-controlled save path.
-                    if ((object)ifmt == (object)ImageFormat.Jpeg)
+                    // A reference comparison (ImageFormat has no == of its own). ifmt was assigned
+                    // straight from ImageFormat.Jpeg above, so JPEG output takes the
+                    // quality-controlled save path.
+                    if (ifmt == ImageFormat.Jpeg)
                     {
                         stadium = 52;
                         frmMain.SaveJpgInQuality(bmpResult, sFileName);
