@@ -65,8 +65,7 @@ namespace OpuntiaWebGen
                     string sInfoText2 = sInfoText.Substring(190);
                     while (sInfoText2.Length > 190)
                     {
-                        string sInfoText2Temp = sInfoText2.Substring(0, 190);
-                        writer.WriteLine("File-InfoAdd " + iID + " \"" + sInfoText2Temp + "\"");
+                        writer.WriteLine("File-InfoAdd " + iID + " \"" + sInfoText2.Substring(0, 190) + "\"");
 
                         sInfoText2 = sInfoText2.Substring(190);
                     }

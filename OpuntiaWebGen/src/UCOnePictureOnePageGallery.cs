@@ -453,7 +453,7 @@ namespace OpuntiaWebGen
 
             if (lstvFiles.Items.Count > 0)
             {
-                int iNumPagesCurrent = 1;
+                int iPageNumberCurrent = 1;
                 int iNumPagesTotal = lstvFiles.Items.Count;
                 foreach (ListViewItem lvi in lstvFiles.Items)
                 {
@@ -461,10 +461,10 @@ namespace OpuntiaWebGen
                     this.miPageCounter++;
                     // The loop stops at the first page that fails. sFirstFileName then stays
                     // empty, so the final status shows the warnings message.
-                    sFirstFileName = this.GenerateWebPages_OnePageFile(sFolderName, lvi, iNumPagesCurrent, iNumPagesTotal, ref lstvFiles);
+                    sFirstFileName = this.GenerateWebPages_OnePageFile(sFolderName, lvi, iPageNumberCurrent, iNumPagesTotal, ref lstvFiles);
                     if (sFirstFileName.Length < 1)
                         break;
-                    iNumPagesCurrent++;
+                    iPageNumberCurrent++;
                 }
                 if (sFirstFileName.Length > 0)
                     sFirstFileName = System.IO.Path.Combine(sFolderName, "index.htm");
@@ -474,15 +474,15 @@ namespace OpuntiaWebGen
                 int iOptimalWidth = 83;
 
                 int iNumIndex = 1;
-                foreach (ListViewItem lvSet in lstvFiles.Items)
+                foreach (ListViewItem lvi in lstvFiles.Items)
                 {
-                    PictureListViewItem picSet = (PictureListViewItem)lvSet.Tag;
+                    PictureListViewItem plvi = (PictureListViewItem)lvi.Tag;
                     // Thumbnails are numbered from 1 in list order, the same order as the pages,
                     // so thNNNN.jpg matches page NNNN in the thumbnail strip links.
                     string sThumbName = "th" + iNumIndex.ToString("D4") + ".jpg";
                     sThumbName = Path.Combine(sFolderName, sThumbName);
                     frmMain.GetInstance().SetInfoText(LangManager.GetInstance().GetText("Generating") + " [" + sThumbName + "]");
-                    using (Image imgWriting = picSet.GetImage())
+                    using (Image imgWriting = plvi.GetImage())
                     {
                         frmMain.ResizeAndSaveImage(imgWriting, iOptimalWidth, sThumbName);
                     }
@@ -784,7 +784,7 @@ namespace OpuntiaWebGen
                 writer.WriteLine("         <td width=\"8%\">&lt;</td>");
             }
             writer.WriteLine("         <td align=\"center\">" + iPageNumberCurrent + "/" + iPageNumberTotal + "</td>");
-            if (iPageNumberCurrent < (iPageNumberTotal - 0))
+            if (iPageNumberCurrent < iPageNumberTotal)
             {
                 string sPageName = "index" + (iPageNumberCurrent + 1).ToString("D4") + ".htm";
                 writer.WriteLine("         <td width=\"8%\"><A href=\"" + sPageName + "\">&gt;</A></td>");
@@ -793,7 +793,7 @@ namespace OpuntiaWebGen
             {
                 writer.WriteLine("         <td width=\"8%\">&gt;</td>");
             }
-            if (iPageNumberCurrent < (iPageNumberTotal - 0))
+            if (iPageNumberCurrent < iPageNumberTotal)
             {
                 // >> points to the last page by its numbered name. With a single page this branch
                 // is never reached, so index0001.htm is never referenced.
@@ -843,7 +843,6 @@ namespace OpuntiaWebGen
             StreamWriter writer, PictureListViewItem plvi, string sFileNameJPEG)
         {
             string sInfileName = Path.GetFileName(plvi.sFileNameWithFullPath);
-            string sInfileNameExtension = Path.GetExtension(plvi.sFileNameWithFullPath);
             string sOutfileName = "";
             if (this.cmbClickOnThumbAction.SelectedIndex == 1)
             {
@@ -1148,7 +1147,7 @@ namespace OpuntiaWebGen
             {
                 // There is no > link on the last page. Next-page names are always numbered,
                 // because the next page is at least page 2.
-                if (iPageNumberCurrent < (iNumPagesTotal - 0))
+                if (iPageNumberCurrent < iNumPagesTotal)
                 {
                     string sPageName = "index" + (iPageNumberCurrent + 1).ToString("D4") + ".htm";
                     writer.WriteLine("   <td width=\"1%\" align=\"right\" style=\"background-color:" + frmMain.GetColorHtml(colorBack) + "\"><A href=\"" + sPageName + "\"><h2>&gt;</h2></A></td>");

@@ -11,7 +11,7 @@ namespace OpuntiaWebGen
 {
     public class UCSubfolders : UserControl, IWebGenPanel
     {
-        private string miNextPageSymbolImagePath = "";
+        private string msNextPageSymbolImagePath = "";
         private int miPageCounter = 0;
         private bool mbRootDirDefinedByUserUsed = false;
 
@@ -49,7 +49,7 @@ namespace OpuntiaWebGen
         private Label lblOnePageNoInfoText;
         private Button btnFolderNamesBackColor;
         private Label lblFolderNamesBackColor;
-        private NumericUpDown numThumbInRow;
+        private NumericUpDown numRowsInFolder;
         private ComboBox cmbClickOnThumbAction;
         private Label lblClickOnThumbOpensOriginalImage;
         private Button btnHelpExifCode;
@@ -469,7 +469,7 @@ namespace OpuntiaWebGen
             writer.WriteLine("SubFolders FirstPageBckColor " + frmMain.GetColorToText(btnColorPageHeadText.BackColor));
           writer.WriteLine("SubFolders FirstPageHeadText " + edtPageHeadText.Text);
           writer.WriteLine("SubFolders FirstPageHeadAlig " + cmgPageHeadAlign.SelectedIndex.ToString());
-          writer.WriteLine("SubFolders FirstPageImgInRow " + numThumbInRow.Value.ToString());
+          writer.WriteLine("SubFolders FirstPageImgInRow " + numRowsInFolder.Value.ToString());
           writer.WriteLine("SubFolders FirstPageRootText " + edtTextInsteadOfRoot.Text);
           writer.WriteLine("SubFolders FirstPageFolderNa " + edtRootFolderNameTrimmed.Text);
           writer.WriteLine("SubFolders FirstPageThumbSiz " + numThumbSize.Value.ToString());
@@ -556,7 +556,7 @@ namespace OpuntiaWebGen
 
                 if (sId == "FIRSTPAGEIMGINROW")
                 {
-                    numThumbInRow.Value = Int32.Parse(sPar);
+                    numRowsInFolder.Value = Int32.Parse(sPar);
                     return true;
                 }
 
@@ -884,7 +884,7 @@ namespace OpuntiaWebGen
 
 
                 // Make image for next page (small symbol to go to next page)
-                miNextPageSymbolImagePath = "";
+                msNextPageSymbolImagePath = "";
 
 
                 // For image-style links, the symbol is copied once into the output folder under a
@@ -902,16 +902,16 @@ namespace OpuntiaWebGen
                     }
 
                     string sFNIMAGEdst = GenerateWebPages_GetResultedImageFileName(sFNIMAGEpath);
-                    miNextPageSymbolImagePath = System.IO.Path.Combine(sFolderNameHTML, sFNIMAGEdst);
+                    msNextPageSymbolImagePath = System.IO.Path.Combine(sFolderNameHTML, sFNIMAGEdst);
                     // A failed copy is ignored. The links then point at a name that may not exist.
                     try
                     {
-                        File.Copy(sFNIMAGEpath, miNextPageSymbolImagePath, true);
+                        File.Copy(sFNIMAGEpath, msNextPageSymbolImagePath, true);
                     }
                     catch
                     {
                     }
-                    miNextPageSymbolImagePath = sFNIMAGEdst;
+                    msNextPageSymbolImagePath = sFNIMAGEdst;
                 }
 
 
@@ -1005,12 +1005,12 @@ namespace OpuntiaWebGen
                         iStadium = 50;
 
                         // The rest folders (just these who contain pictures)
-                        List<string> alReserveSortDirs = new List<string>();
+                        List<string> asSortedDirs = new List<string>();
                         IDictionaryEnumerator enumerator = htDirs.GetEnumerator();
 
                         while (enumerator.MoveNext())
                         {
-                            alReserveSortDirs.Add((string)enumerator.Value);
+                            asSortedDirs.Add((string)enumerator.Value);
                         }
 
 
@@ -1018,14 +1018,14 @@ namespace OpuntiaWebGen
 
                         // Sorting the display paths fixes the order of the sections. Case affects
                         // the order because the plain default sort is used.
-                        alReserveSortDirs.Sort();
+                        asSortedDirs.Sort();
 
                         iStadium = 53;
 
                         // First pass: folders under the root, in sorted order. The second pass
                         // below takes all the others, so sections under the root always come
                         // first.
-                        foreach (string sOneDirWithImages in alReserveSortDirs)
+                        foreach (string sOneDirWithImages in asSortedDirs)
                         {
                             iStadium = 54;
                             if (frmMain.mbApplClosed)
@@ -1046,7 +1046,7 @@ namespace OpuntiaWebGen
                         }
 
                         iStadium = 63;
-                        foreach (string sOneDirWithImages in alReserveSortDirs)
+                        foreach (string sOneDirWithImages in asSortedDirs)
                         {
                             iStadium = 64;
                             if (frmMain.mbApplClosed)
@@ -1170,9 +1170,8 @@ namespace OpuntiaWebGen
             {
                 // On any error a null table is returned. The caller treats this as "generate
                 // nothing".
-                htDirs = null;
                 frmMain.GetInstance().ShowExceptionMessage("ERROR UCSubfolders.GenerateWebPagesGetHashtableWithFolders Stadium=" + iStadium.ToString(), ex);
-                return htDirs;
+                return null;
             }
 
             return htDirs;
@@ -1359,11 +1358,11 @@ namespace OpuntiaWebGen
                 frmMain.GetInstance().SetInfoText(LangManager.GetInstance().GetText("Generating") + " [" + sCurrentPathWithImages + "]");
 
                 iStadium = 2;
-                int iPicsInRow = 0;
-                // One page of a folder holds numThumbInRow * 4 cells, and one cell is kept for the
+                int iPicsOnPage = 0;
+                // One page of a folder holds numRowsInFolder * 4 cells, and one cell is kept for the
                 // next-page link. With the default of 2, seven thumbnails are written and the
                 // eighth cell holds the link.
-                int iHowManyPicsInPage = (((int)numThumbInRow.Value) * 4) - 1;
+                int iHowManyPicsInPage = (((int)numRowsInFolder.Value) * 4) - 1;
                 bool bNextPageGenerated = false;
                 foreach (ListViewItem item in lstvFiles.Items)
                 {
@@ -1506,12 +1505,12 @@ namespace OpuntiaWebGen
                     }
 
                     iStadium = 40;
-                    iPicsInRow++;
+                    iPicsOnPage++;
 
                     // When the page is full, the link cell is written, the rest of this folder
                     // goes to its own second-level page, and the loop stops. Later pictures in the
                     // folder appear only on that page.
-                    if (iPicsInRow >= iHowManyPicsInPage)
+                    if (iPicsOnPage >= iHowManyPicsInPage)
                     {
                         iStadium = 42;
                         string sFNoneFolderHTML = GenerateWebPages_GetHtmlFileNameFromImageDirName(sDirNameUpper);
@@ -1525,7 +1524,7 @@ namespace OpuntiaWebGen
                         } else
                         {
                             iStadium = 45;
-                            writer.WriteLine("      <td align=\"center\" valign=\"center\"><A href=\"" + sFNoneFolderHTML + "\"><img src=\"" + miNextPageSymbolImagePath + "\" /></A></td>");
+                            writer.WriteLine("      <td align=\"center\" valign=\"center\"><A href=\"" + sFNoneFolderHTML + "\"><img src=\"" + msNextPageSymbolImagePath + "\" /></A></td>");
                         }
 
                         iStadium = 50;
@@ -1538,7 +1537,7 @@ namespace OpuntiaWebGen
                     iStadium = 60;
                     // Rows have four cells, which matches the colspan of 4 in the folder-name row.
                     // After every fourth thumbnail the row is closed and a new one opened.
-                    if ((iPicsInRow % 4) == 0)
+                    if ((iPicsOnPage % 4) == 0)
                     {
                         iStadium = 61;
                         writer.WriteLine(" </tr>");
@@ -1551,7 +1550,7 @@ namespace OpuntiaWebGen
                 // With the "always" option, a folder that did not fill its page still gets a link
                 // and a second-level page. This happens only if at least one thumbnail was written
                 // and no link has been made yet.
-                if ((!bNextPageGenerated) && (chkGenNextPageLinkAlways.Checked) && (sCmprNameWithFullPathUpper.Length > 0) && (iPicsInRow > 0))
+                if ((!bNextPageGenerated) && (chkGenNextPageLinkAlways.Checked) && (sCmprNameWithFullPathUpper.Length > 0) && (iPicsOnPage > 0))
                 {
                     // Make always link to next page
                     iStadium = 71;
@@ -1568,7 +1567,7 @@ namespace OpuntiaWebGen
                     else
                     {
                         iStadium = 75;
-                        writer.WriteLine("      <td align=\"center\" valign=\"center\"><A href=\"" + sFNoneFolderHTML + "\"><img src=\"" + miNextPageSymbolImagePath + "\" /></A></td>");
+                        writer.WriteLine("      <td align=\"center\" valign=\"center\"><A href=\"" + sFNoneFolderHTML + "\"><img src=\"" + msNextPageSymbolImagePath + "\" /></A></td>");
                     }
 
                     iStadium = 76;
@@ -1953,7 +1952,7 @@ namespace OpuntiaWebGen
                         bool bAnythingInFolder = false;
 
                         iStadium = 2;
-                        int iPicsInRow = 0;
+                        int iPicsOnPage = 0;
                         // Unlike the index page, this loop has no page limit or link cell: every
                         // remaining picture of the folder is written here.
                         foreach (ListViewItem item in lstvFiles.Items)
@@ -2087,10 +2086,10 @@ namespace OpuntiaWebGen
                             }
 
                             iStadium = 40;
-                            iPicsInRow++;
+                            iPicsOnPage++;
 
                             iStadium = 60;
-                            if ((iPicsInRow % 4) == 0)
+                            if ((iPicsOnPage % 4) == 0)
                             {
                                 iStadium = 61;
                                 writer.WriteLine(" </tr>");
@@ -2195,7 +2194,7 @@ namespace OpuntiaWebGen
             this.grbFirstPageSetup = new System.Windows.Forms.GroupBox();
             this.numThumbSize = new System.Windows.Forms.NumericUpDown();
             this.lblThumbSize = new System.Windows.Forms.Label();
-            this.numThumbInRow = new System.Windows.Forms.NumericUpDown();
+            this.numRowsInFolder = new System.Windows.Forms.NumericUpDown();
             this.edtRootFolderNameTrimmed = new System.Windows.Forms.TextBox();
             this.lblRootFolderName = new System.Windows.Forms.Label();
             this.edtTextInsteadOfRoot = new System.Windows.Forms.TextBox();
@@ -2232,7 +2231,7 @@ namespace OpuntiaWebGen
             this.grbAllPagesSetup.SuspendLayout();
             this.grbFirstPageSetup.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numThumbSize)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numThumbInRow)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numRowsInFolder)).BeginInit();
             this.grbPageWithOneImageSetup.SuspendLayout();
             this.SuspendLayout();
             // 
@@ -2657,7 +2656,7 @@ namespace OpuntiaWebGen
             this.grbFirstPageSetup.Controls.Add(this.numThumbSize);
             this.grbFirstPageSetup.Controls.Add(this.lblGenNextPageLinkAlways);
             this.grbFirstPageSetup.Controls.Add(this.lblThumbSize);
-            this.grbFirstPageSetup.Controls.Add(this.numThumbInRow);
+            this.grbFirstPageSetup.Controls.Add(this.numRowsInFolder);
             this.grbFirstPageSetup.Controls.Add(this.edtRootFolderNameTrimmed);
             this.grbFirstPageSetup.Controls.Add(this.lblRootFolderName);
             this.grbFirstPageSetup.Controls.Add(this.edtTextInsteadOfRoot);
@@ -2708,23 +2707,23 @@ namespace OpuntiaWebGen
             this.lblThumbSize.TabIndex = 99;
             this.lblThumbSize.Text = "Thumbnail size - lenght of longer image side";
             // 
-            // numThumbInRow
+            // numRowsInFolder
             // 
-            this.numThumbInRow.Location = new System.Drawing.Point(317, 77);
-            this.numThumbInRow.Maximum = new decimal(new int[] {
+            this.numRowsInFolder.Location = new System.Drawing.Point(317, 77);
+            this.numRowsInFolder.Maximum = new decimal(new int[] {
             99999,
             0,
             0,
             0});
-            this.numThumbInRow.Minimum = new decimal(new int[] {
+            this.numRowsInFolder.Minimum = new decimal(new int[] {
             1,
             0,
             0,
             0});
-            this.numThumbInRow.Name = "numThumbInRow";
-            this.numThumbInRow.Size = new System.Drawing.Size(81, 20);
-            this.numThumbInRow.TabIndex = 97;
-            this.numThumbInRow.Value = new decimal(new int[] {
+            this.numRowsInFolder.Name = "numRowsInFolder";
+            this.numRowsInFolder.Size = new System.Drawing.Size(81, 20);
+            this.numRowsInFolder.TabIndex = 97;
+            this.numRowsInFolder.Value = new decimal(new int[] {
             2,
             0,
             0,
@@ -3086,7 +3085,7 @@ namespace OpuntiaWebGen
             this.grbFirstPageSetup.ResumeLayout(false);
             this.grbFirstPageSetup.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.numThumbSize)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numThumbInRow)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.numRowsInFolder)).EndInit();
             this.grbPageWithOneImageSetup.ResumeLayout(false);
             this.grbPageWithOneImageSetup.PerformLayout();
             this.ResumeLayout(false);

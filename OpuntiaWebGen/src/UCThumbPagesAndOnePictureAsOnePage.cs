@@ -44,7 +44,7 @@ namespace OpuntiaWebGen
             InitializeComponent();
         }
 
-        // Some UCs support StadiumAlpha or StadiumBeta. Set number of pictures to ShowAlpha...(); call Init(-1) during CREATION of UC
+        // Called with -1 when the panel is created, then with the number of pictures
         public void Init(int iNumPhotos)
         {
             // Zero or a negative count only fills captions and combo items and sets default
@@ -647,20 +647,20 @@ namespace OpuntiaWebGen
             // Records which step was last reached. It is reported in the exception message to
             // locate a failure.
             int iStadium=0;
-            string string_sIndexHtmlFileName = "";// d:\xx\my_example\index.html
+            string sIndexHtmlFileName = "";// d:\xx\my_example\index.html
             bool bOK = true;
             try
             {
                 // Restarts numbering within this page for the ^…^ macros.
                 miPageCounter = 0;
                 if (iPageNumberCurrent == 1)
-                    string_sIndexHtmlFileName = System.IO.Path.Combine(sFolderName, "index.htm");   // index.htm  THE FIRST PAGE
+                    sIndexHtmlFileName = System.IO.Path.Combine(sFolderName, "index.htm");   // index.htm  THE FIRST PAGE
                 else
-                    string_sIndexHtmlFileName = System.IO.Path.Combine(sFolderName, "index" + iPageNumberCurrent.ToString("D4") + ".htm");  // index0003.htm
+                    sIndexHtmlFileName = System.IO.Path.Combine(sFolderName, "index" + iPageNumberCurrent.ToString("D4") + ".htm");  // index0003.htm
 
                 iStadium = 1;
                 // FileMode.Create overwrites any page left by an earlier run.
-                using (System.IO.FileStream fs = new System.IO.FileStream(string_sIndexHtmlFileName, System.IO.FileMode.Create))
+                using (System.IO.FileStream fs = new System.IO.FileStream(sIndexHtmlFileName, System.IO.FileMode.Create))
                 {
                     iStadium = 2;
                     using (System.IO.StreamWriter writer = new System.IO.StreamWriter(fs))  // file where paths to images will be written
@@ -716,7 +716,7 @@ namespace OpuntiaWebGen
                         // Thumbnails are resized and the table is written before the end text.
                         // Returning false marks the page as failed, but the file is still closed
                         // with its tail.
-                        bOK = GenerateWebPages_OneThumbPageFile_TableWithThumbs(ref sFolderName, ref listCollection, writer, iPageNumberCurrent, iNumPagesTotal, ref string_sIndexHtmlFileName);
+                        bOK = GenerateWebPages_OneThumbPageFile_TableWithThumbs(ref sFolderName, ref listCollection, writer, iPageNumberCurrent, iNumPagesTotal, ref sIndexHtmlFileName);
 
                         // End part of page
                         iStadium = 80;
@@ -755,7 +755,7 @@ namespace OpuntiaWebGen
                 if (!bOK)
                     return "";
 
-                return string_sIndexHtmlFileName;
+                return sIndexHtmlFileName;
             }
             catch (System.Exception ex)
             {
@@ -1354,7 +1354,7 @@ namespace OpuntiaWebGen
             string sIDinGallery = "index.htm";
             // Index page that holds this picture. For example, pict0010 gives ((10-1)/9)+1 = 2, so
             // index0002.htm, and pict0009 gives index.htm.
-            int iGalleryPage = ((iPageNumberCurrent - 1)/ 9) + 1;
+            int iGalleryPage = ((iPageNumberCurrent - 1)/ miNumThumbsOnPage) + 1;
             if (iGalleryPage > 1)
                 sIDinGallery = "index" + iGalleryPage.ToString("D4") + ".htm";
             writer.WriteLine("         <td align=\"right\"><A href=\"" + sIDinGallery + "\">[***] &nbsp; </A></td>");
