@@ -9,7 +9,7 @@ using static Opuntia.Tests.EditorHarness;
 namespace Opuntia.Tests
 {
     /// <summary>
-    /// Issue 5: each test runs a job of the editor as the user starts it and fails before its mend.
+    /// Each test runs a job of the editor as the user starts it.
     /// </summary>
     [Collection("frmMain")]
     public class SlipTests
@@ -166,7 +166,7 @@ namespace Opuntia.Tests
             Assert.True(oMain.IsDisposed);
         }
 
-        // Issue 17: the save dialog, the numbered rename and the black-and-white window.
+        // The save dialog, the numbered rename and the black-and-white window.
 
         [Fact]
         public void SavingAPngPictureTwiceKeepsItPng()
